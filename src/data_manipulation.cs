@@ -1,0 +1,805 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using System.Data;
+using System.Globalization;
+using ZedGraph;
+using Newtonsoft.Json;
+using System.Linq;
+
+namespace damanegar
+{
+    public class data_manipulation
+    {
+        public void file_association_setting()
+        {
+            string applicationName = new System.IO.FileInfo(Application.ExecutablePath).Name;
+            string AppPathName = System.Windows.Forms.Application.StartupPath;
+            // The executable path and %1 are each wrapped in quotes, so paths with spaces reach
+            // the program as one argument.
+            string fileOpenCmd = "\"" + AppPathName + "\\" + applicationName + "\"" + " " + "\"%1\"";
+
+            // Writing under HKEY_CLASSES_ROOT needs rights to change the registry. Without them,
+            // CreateSubKey and OpenSubKey throw.
+            Microsoft.Win32.RegistryKey root = Microsoft.Win32.Registry.ClassesRoot;
+            string[] keyNames = root.GetSubKeyNames();
+            // Existing .dsm and dsm_file keys are deleted first, so stale values from an earlier
+            // registration do not survive. The key list is read once before the deletes.
+            if (Array.IndexOf(keyNames, ".dsm") >= 0)
+                root.DeleteSubKeyTree(".dsm");
+            root.CreateSubKey(".dsm");
+            Microsoft.Win32.RegistryKey subkey = root.OpenSubKey(".dsm", true);
+            subkey.SetValue("", "dsm_file");
+            subkey.Close();
+            root.CreateSubKey(".dsm" + "\\ShellNew");
+            Microsoft.Win32.RegistryKey subkey1 = root.OpenSubKey(".dsm" + "\\ShellNew", true);
+            subkey1.SetValue("NullFile", "");
+            subkey1.Close();
+            if (Array.IndexOf(keyNames, "dsm_file") >= 0)
+                root.DeleteSubKeyTree("dsm_file");
+            root.CreateSubKey("dsm_file");
+            Microsoft.Win32.RegistryKey subkey2 = root.OpenSubKey("dsm_file", true);
+            subkey2.SetValue("", "My dsm Document");
+            // Also writes a DWORD BrowserFlags = 8 into dsm_file.
+            subkey2.SetValue("BrowserFlags", 8, Microsoft.Win32.RegistryValueKind.DWord);
+            subkey2.Close();
+            root.CreateSubKey("dsm_file" + "\\DefaultIcon");
+            Microsoft.Win32.RegistryKey subkey3 = root.OpenSubKey("dsm_file" + "\\DefaultIcon", true);
+            subkey3.SetValue("", AppPathName + "\\" + applicationName);
+            subkey3.Close();
+            root.CreateSubKey("dsm_file" + "\\shell\\open\\command");
+            Microsoft.Win32.RegistryKey subkey4 = root.OpenSubKey("dsm_file" + "\\shell\\open\\command", true);
+            subkey4.SetValue("", fileOpenCmd);
+            subkey4.Close();
+            // Registers the same open command under Applications, so "Open with" also launches
+            // this executable.
+            root.CreateSubKey("Applications" + "\\" + applicationName + "\\shell\\open\\command");
+            Microsoft.Win32.RegistryKey sbkey5 = root.OpenSubKey("Applications" + "\\" + applicationName + "\\shell\\open\\command", true);
+            sbkey5.SetValue("", fileOpenCmd);
+            sbkey5.Close();
+        }
+        /// <summary>
+        /// برای خواندن اطلاعات مقورد نظر فایل تنظیمات به کار می رود
+        /// </summary>
+        /// <param name="input">هر آنچه که از فایل تنظیمات وارد می شود</param>
+        /// <param name="language">انتخاب زبان برنامه 1 برای انگلیسی و 2 برای فارسی</param>
+        /// <returns>ساختار حاصل از داده های وارده</returns>
+        public json_struct setting_structure(settingJson input, int language)
+        {
+            data_manipulation DM = new data_manipulation();
+            json_struct output;
+
+            output = new json_struct();
+
+            // check is increased after every field no matter what the values are. It always
+            // reaches 11, so the two rebuild blocks below do not run on this path.
+            int check = 0;
+            output.name = input.name;
+            Global_data.name = output.name;
+            check++;
+            output.BuzAct = input.BuzAct;
+            Global_data.BuzAct = output.BuzAct;
+            check++;
+            output.Period = input.Period;
+            Global_data.Period = output.Period;
+            check++;
+            output.Calib = input.Calib;
+            Global_data.Calib = output.Calib;
+            check++;
+            output.Change = input.Change;
+            check++;
+            output.Min = input.Min;
+            Global_data.Min = output.Min;
+            check++;
+            output.Max = input.Max;
+            Global_data.Max = output.Max;
+            check++;
+            output.Language = input.Language;
+            Global_data.Language = output.Language;
+            // Any language text other than "English" falls back to index 2. Unknown calendar text
+            // falls back to 3, and unknown time pattern text to 5.
+            if (Global_data.Language == "English")
+                Global_data.Language_index = 1;
+            else if (Global_data.Language == "Persian")
+                Global_data.Language_index = 2;
+            else 
+                Global_data.Language_index = 2;
+            check++;
+            output.Calendar = input.Calendar;
+            Global_data.Calendar = output.Calendar;
+            if (Global_data.Calendar == "Gregorian")
+                Global_data.Calendar_index = 4;
+            else if (Global_data.Calendar == "Solar")
+                Global_data.Calendar_index = 3;
+            else 
+                Global_data.Calendar_index = 3;
+            check++;
+            output.Time_Pattern = input.Time_Pattern;
+            Global_data.Time_Pattern = output.Time_Pattern;
+            if (Global_data.Time_Pattern == "Real")
+                Global_data.Time_Pattern_index = 5;
+            else if (Global_data.Time_Pattern == "Elapsed")
+                Global_data.Time_Pattern_index = 6;
+            else 
+                Global_data.Time_Pattern_index = 5;
+            check++;
+            check++;
+
+            // setting_hard chooses which branch rebuilds the file. Both write the same defaults to
+            // setting.dss in the working directory. Only the message icon differs.
+            if (check != 11 && Global_data.setting_hard == 0)
+            {
+                if (language == 1)
+                    MessageBox.Show("setting file is not valid or not found " + "\r\n" + "Application creates a setting file automatically", "Alarm", MessageBoxButtons.OK, MessageBoxIcon.Warning) ;
+                else
+                    MessageBox.Show("فایل تنظیمات معتبر نیست یا پیدا نمی شود " + "\r\n" + "برنامه به طور خودکار یک فایل تنظیمات ایجاد می کند", "هشدار", MessageBoxButtons.OK, MessageBoxIcon.Warning) ;
+                string phase1 = "{\r\n  \"Name\": \"Device1\",\r\n  \"BuzAct\": 1,\r\n  \"Period\": 6,\r\n";
+                string phase2 = "  \"Calib\": 0,\r\n";
+                // Sender 7 returns the current Solar date as JSON fields, each ending in a comma.
+                // The fallback text below has no commas between fields.
+                string phase3 = DM.get_time_date_from_PC(7);
+                if (phase3 == "")
+                {
+                    phase3 = "\r\n" + "  \"Year\": 1394" + "\r\n" + "  \"Month\": 5" + "\r\n" + "  \"Day\": 27" + "\r\n" + "  \"Hour\": 16" + "\r\n" + "  \"Minute\": 46" + "\r\n" + "  \"Sec\": 31";
+                }
+                // Change comes from the global value, not from the input, so a rewrite keeps
+                // whatever Change is current.
+                string phase4 = "  \"Change\":" + Global_data.Change + "," + "\r\n" + "  \"Min\": 0," + "\r\n" + "  \"Max\": 10," + "\r\n" + "  \"Language\": \"Persian\"," + "\r\n" + "  \"Calendar\": \"Solar\"," + "\r\n" + "  \"Time Pattern\": \"Real\"," + "\r\n" + "  \"Registry checker\": \"Checked\"" + "\r\n" + "}";
+                Global_data.BuzAct = 1;
+                Global_data.Calendar = "Solar";
+                Global_data.Calendar_index = 3;
+                Global_data.Calib = 0;
+                Global_data.Language = "Persian";
+                Global_data.Language_index = 2;
+                Global_data.Max = 10;
+                Global_data.Min = 0;
+                Global_data.name = "Device1";
+                Global_data.Period = 6;
+                Global_data.Time_Pattern = "Real";
+                Global_data.Time_Pattern_index = 5;
+
+                // The file is created and closed first. StreamWriter then truncates and writes it
+                // again.
+                if (!File.Exists("setting.dss"))
+                {
+                    File.Create("setting.dss").Dispose();
+                }
+
+                using (StreamWriter outputFile = new StreamWriter("setting.dss"))
+                {
+                    outputFile.WriteLine(phase1 + phase2 + phase3 + phase4);
+                }
+            }
+            if (check != 11 && Global_data.setting_hard == 1)
+            {
+                if (language == 1)
+                    MessageBox.Show("setting file is not valid or not found " + "\r\n" + "Application creates a setting file automatically", "Alarm", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                else
+                    MessageBox.Show("فایل تنظیمات معتبر نیست یا پیدا نمی شود " + "\r\n" + "برنامه به طور خودکار یک فایل تنظیمات ایجاد می کند", "هشدار", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                string phase1 = "{\r\n  \"Name\": \"Device1\",\r\n  \"BuzAct\": 1,\r\n  \"Period\": 6,\r\n";
+                string phase2 = "  \"Calib\": 0,\r\n";
+                string phase3 = DM.get_time_date_from_PC(7);
+                if (phase3 == "")
+                {
+                    phase3 = "\r\n" + "  \"Year\": 1394" + "\r\n" + "  \"Month\": 5" + "\r\n" + "  \"Day\": 27" + "\r\n" + "  \"Hour\": 16" + "\r\n" + "  \"Minute\": 46" + "\r\n" + "  \"Sec\": 31";
+                }
+                string phase4 = "  \"Change\":" + Global_data.Change + "," + "\r\n" + "  \"Min\": 0," + "\r\n" + "  \"Max\": 10," + "\r\n" + "  \"Language\": \"Persian\"," + "\r\n" + "  \"Calendar\": \"Solar\"," + "\r\n" + "  \"Time Pattern\": \"Real\"," + "\r\n" + "  \"Registry checker\": \"Checked\"" + "\r\n" + "}";
+                Global_data.BuzAct = 1;
+                Global_data.Calendar = "Solar";
+                Global_data.Calendar_index = 3;
+                Global_data.Calib = 0;
+                Global_data.Language = "Persian";
+                Global_data.Language_index = 2;
+                Global_data.Max = 10;
+                Global_data.Min = 0;
+                Global_data.name = "Device1";
+                Global_data.Period = 6;
+                Global_data.Time_Pattern = "Real";
+                Global_data.Time_Pattern_index = 5;
+
+
+            // The settings file is created (and disposed) when it does not exist. StreamWriter
+            // then overwrites it.
+            if (!File.Exists("setting.dss"))
+	{
+		using (FileStream fs = File.Create("setting.dss")); 
+	}
+
+                using (StreamWriter outputFile = new StreamWriter("setting.dss"))
+                {
+                    outputFile.WriteLine(phase1 + phase2 + phase3 + phase4);
+                }
+            }
+            return output;
+        }
+        public string[] chart_info(int[] input, DataTable datatable)
+        {
+            // Index 0 is never set and index 5 is always empty. Callers read indexes 1..6.
+            string[] output = new string[7];
+            float temp2 = (float)0;
+            // The buffer holds at most 100000 valid readings. A table with more passing rows
+            // throws IndexOutOfRangeException.
+            double[] tempnum = new double[100000];
+            int count = 0;
+            foreach (DataRow row in datatable.Rows)
+            {
+                temp2 = (float)row["TEMP"];
+                // Readings equal to 6453.5 and readings outside the open range (-100, 100) are
+                // left out of the statistics. Float equality works here because the comparison
+                // uses the same float literal.
+                if (temp2 != 6453.5f && temp2 < 100 && temp2 > -100)
+                {
+                    tempnum[count] = temp2;
+                    count++;
+                }
+            }
+            double[] tempnum1 = new double[count];
+            for (int i = 0; i < count; i++)
+            {
+                tempnum1[i] = tempnum[i];
+            }
+
+
+            Descriptive descsc = new Descriptive(tempnum1);
+            descsc.Analyze();
+            var SD_temp = Math.Round(descsc.Result.StdDev, 2);
+            var Mean_temp = Math.Round(descsc.Result.Mean, 2);
+            // The coefficient of variation uses the already rounded SD and mean. A mean of 0 gives
+            // Infinity or NaN, not an exception, because this is double division.
+            var CV = Math.Round(SD_temp / Mean_temp, 2);
+            var max = Math.Round(descsc.Result.Max, 2);
+            var min = Math.Round(descsc.Result.Min, 2);
+            // The header has already sign-extended the limits at 32000. This second fold at 128
+            // also turns a stored value such as 200 into -56. It treats the limit as one signed
+            // byte.
+            var allowed_min = input[6];
+            if (allowed_min > 128)
+                allowed_min -= 256;
+            var allowed_max = input[7];
+            if (allowed_max > 128)
+                allowed_max -= 256;
+
+            var Variance = Math.Round(descsc.Result.Variance, 2);
+            string info_chart = Environment.NewLine + "    Mean : " + Math.Round(Mean_temp, 2).ToString() + "   Variance :" + Math.Round(Variance, 2) + "    SD :" + SD_temp.ToString() + "     CV : " + Math.Round(CV, 2).ToString() + Environment.NewLine +
+                "    Minimum : " + min.ToString() + "    Maximum : " + max.ToString() + "    Allowed Minimum : " + allowed_min.ToString() + "    Allowed Maximum : " + allowed_max.ToString();
+            output[1] = Math.Round(Mean_temp, 2).ToString();
+            output[2] = Math.Round(SD_temp, 2).ToString();
+            output[3] = min.ToString();
+            output[4] = max.ToString();
+            output[5] = "";
+            output[6] = info_chart;
+            return output;
+        }
+        public int[] header_extractor(byte[] input)
+        {
+            byte[] header_time_int = new byte[4];
+            byte[] header_min_int = new byte[4];
+            byte[] header_max_int = new byte[4];
+            byte[] header_minimum = new byte[2];
+            byte[] header_maximum = new byte[2];
+            byte[] header_speed = new byte[4];
+            byte[] header_AlarmTemp = new byte[4];
+            byte[] header_ConTemp = new byte[4];
+            byte[] temp_information = new byte[100];
+            int[] header_information = new int[11];
+            int temp1;
+            int temp2;
+            // Only the first 100 bytes are copied. The input must hold at least 100 bytes or the
+            // loop throws IndexOutOfRangeException.
+            for (int i = 0; i < 100; i++)
+            {
+                temp_information[i] = input[i];
+            }
+            header_information[0] = temp_information[0];
+            header_information[1] = temp_information[1];
+            for (int i = 2; i < 6; i++)//start time
+            {
+                header_time_int[i - 2] = temp_information[i];
+            }
+            // The time shift is a single byte kept as-is (0..255). It is not combined with other
+            // bytes.
+            header_information[2] = temp_information[6];//time shift
+            for (int i = 7; i < 11; i++)//period
+            {
+                header_min_int[i - 7] = temp_information[i];
+            }
+            for (int i = 11; i < 15; i++)//max
+            {
+                header_max_int[i - 11] = temp_information[i];
+            }
+            for (int i = 15; i < 17; i++)//allowed minimum
+            {
+                header_minimum[i - 15] = temp_information[i];
+            }
+            for (int i = 17; i < 19; i++)//allowed maximum
+            {
+                header_maximum[i - 17] = temp_information[i];
+            }
+            for (int i = 19; i < 23; i++)//speed
+            {
+                header_speed[i - 19] = temp_information[i];
+            }
+            // Byte 23 is skipped. The alarm field starts at offset 24, not directly after speed.
+            for (int i = 24; i < 28; i++)//alarm temp
+            {
+                header_AlarmTemp[i - 24] = temp_information[i];
+            }
+            for (int i = 28; i < 32; i++)//conduction temp
+            {
+                header_ConTemp[i - 28] = temp_information[i];
+            }
+            header_information[3] = header_min_int[0] + header_min_int[1] * 256 + header_min_int[2] * 65536 + header_min_int[3] * 16777216;//period
+            // Little-endian unsigned 32-bit value: byte 0 is least significant. Example: bytes
+            // 10,1,0,0 give 10 + 1*256 = 266. A top byte of 128 or more overflows int and comes
+            // out negative.
+            header_information[4] = header_time_int[0] + header_time_int[1] * 256 + header_time_int[2] * 65536 + header_time_int[3] * 16777216;//time
+            header_information[5] = header_max_int[0] + header_max_int[1] * 256 + header_max_int[2] * 65536 + header_max_int[3] * 16777216;//max
+
+            // Other code reads these globals, so every header parse overwrites the start time and
+            // period shared across the app.
+            Global_data.start_time = header_information[4];//start time
+            Global_data.data_period = header_information[3];
+
+
+
+            // The allowed limits are two-byte little-endian values. Anything above 32000 is
+            // treated as negative by subtracting 65536, so bytes 0xF6,0xFF give 65526 - 65536 =
+            // -10. Values from 32001 to 32767 are also made negative, which differs from plain
+            // two's complement.
+            temp1 = header_minimum[0] + header_minimum[1] * 256;//allowed minimum
+            if (temp1 > 32000)
+                temp1 = temp1 - 65536;
+            header_information[6] = temp1;
+            temp2 = header_maximum[0] + header_maximum[1] * 256;//allowed maximum
+            if (temp2 > 32000)
+                temp2 = temp2 - 65536;
+            header_information[7] = temp2;
+            header_information[8] = header_speed[0] + header_speed[1] * 256 + header_speed[2] * 65536 + header_speed[3] * 16777216;//speed
+            header_information[9] = header_AlarmTemp[0] + header_AlarmTemp[1] * 256 + header_AlarmTemp[2] * 65536 + header_AlarmTemp[3] * 16777216;//alaram temp
+            header_information[10] = header_ConTemp[0] + header_ConTemp[1] * 256 + header_ConTemp[2] * 65536 + header_ConTemp[3] * 16777216;//conduction temp
+
+
+            return header_information;
+        }
+        /// <summary>
+        /// Copies the whole stream in 20 KB chunks until Read returns 0. It does not seek, so it
+        /// starts from the current position.
+        /// </summary>
+        public byte[] ReadFully(Stream input)
+        {
+            byte[] buffer = new byte[20480];
+            using (MemoryStream ms = new MemoryStream())
+            {
+                int read;
+                while ((read = input.Read(buffer, 0, buffer.Length)) > 0)
+                {
+                    ms.Write(buffer, 0, read);
+                }
+                return ms.ToArray();
+            }
+        }
+        public string period_determiner(int value, int language)
+        {
+            string output = "unknown";
+            // Only the fifteen listed periods in seconds are named. Any other value, or a language
+            // other than 1 or 2, returns "unknown".
+            if (language == 2)
+            {
+                switch (value)
+                {
+                    case 5:
+                        output = "پنج ثانیه";
+                        break;
+                    case 10:
+                        output = "ده ثانیه";
+                        break;
+                    case 15:
+                        output = "پانزده ثانیه";
+                        break;
+                    case 30:
+                        output = "سی ثانیه";
+                        break;
+                    case 60:
+                        output = "یک دقیقه";
+                        break;
+                    case 120:
+                        output = "دو دقیقه";
+                        break;
+                    case 300:
+                        output = "پنج دقیقه";
+                        break;
+                    case 600:
+                        output = "ده دقیقه";
+                        break;
+                    case 900:
+                        output = "پانزده دقیقه";
+                        break;
+                    case 1800:
+                        output = "سی دقیقه";
+                        break;
+                    case 3600:
+                        output = "یک ساعت";
+                        break;
+                    case 10800:
+                        output = "سه ساعت";
+                        break;
+                    case 21600:
+                        output = "شش ساعت";
+                        break;
+                    case 43200:
+                        output = "دوازده ساعت";
+                        break;
+                    case 86400:
+                        output = "یک روز";
+                        break;
+
+                }
+            }
+            else if (language == 1)
+            
+            {
+                switch (value)
+                {
+                    case 5:
+                        output = "five seconds";
+                        break;
+                    case 10:
+                        output = "ten seconds";
+                        break;
+                    case 15:
+                        output = "fifteen seconds";
+                        break;
+                    case 30:
+                        output = "thirty seconds";
+                        break;
+                    case 60:
+                        output = "one minute";
+                        break;
+                    case 120:
+                        output = "two minutes";
+                        break;
+                    case 300:
+                        output = "five minutes";
+                        break;
+                    case 600:
+                        output = "ten minutes";
+                        break;
+                    case 900:
+                        output = "fifteen minutes";
+                        break;
+                    case 1800:
+                        output = "thirty minutes";
+                        break;
+                    case 3600:
+                        output = "one hour";
+                        break;
+                    case 10800:
+                        output = "three hours";
+                        break;
+                    case 21600:
+                        output = "six hours";
+                        break;
+                    case 43200:
+                        output = "twelve hours";
+                        break;
+                    case 86400:
+                        output = "one day";
+                        break;
+
+                }
+            }
+            return output;
+        }
+        /// <summary>
+        /// The table is written through ExcelUtility, using the current calendar index for the
+        /// dates. Any exception, such as Excel not being installed, is shown in a message box and
+        /// not rethrown.
+        /// </summary>
+        public void ExportToExcel(DataTable dt, String ExcelFilePath)
+        {
+            ExcelUtility objExcelUtility = new ExcelUtility();
+            try
+            {
+                objExcelUtility.WriteDataTableToExcel(dt, "Person Details", ExcelFilePath, "Details", Global_data.Calendar_index);
+                string mess0 = "";
+                string mess1 = "";
+                string mess2 = "";
+                string mess3 = "";
+                // If the language index is neither 1 nor 2, the success box is blank and failures
+                // show no message.
+                if (Global_data.Language_index == 2)
+                {
+                    mess0 = "فایل گزارش با فرمت";
+                    mess1 = "اکسل ";
+                    mess2 = "  ایجاد شد  ";
+                    mess3 = "اطلاعات";
+                }
+                else if (Global_data.Language_index == 1)
+                {
+                    mess0 = "Excel File has ";
+                    mess1 = "been ";
+                    mess2 = "created!";
+                    mess3 = "information";
+                }
+                MessageBox.Show(mess0 + mess1 + mess2, mess3, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+            catch (Exception ex)
+            {
+                if (Global_data.Language_index == 2)
+                    MessageBox.Show(" آیا نرم افزار اکسل روی سیستم شما نصب است یا نه؟ " + ex.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                else if (Global_data.Language_index == 1)
+                    MessageBox.Show("is EXCEL installed on your PC or not?" + ex.ToString(), "error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+        public string[] real_time(int calendar, int Time_Var)
+        {
+            // The time of day is taken from the remainder within a day. For example, 90061 gives
+            // 3661 seconds, which is 01:01:01.
+            int sec = Time_Var % 86400;
+            int year, day, month;
+            int hour = sec / 3600; //Hours 
+            sec = sec % 3600;
+            int min = sec / 60; //Minutes 
+            int dsec = sec % 60; //Seconds
+            int i;
+
+            // year 1392              
+            day = (Time_Var / 86400) + 1;
+            // The loop runs at most 132 years. Past that, year stays 1392+132 and day is left
+            // larger than one year.
+            for (i = 0; i < 132; i++)
+            {
+                if (day <= (365 + YearIsLeap(1392 + i)))
+                    break;
+                day = day - (365 + YearIsLeap(1392 + i));
+            }
+            year = 1392 + i;
+
+            // In the Solar calendar the first six months have 31 days (6*31 = 186) and the rest
+            // have 30. Example: day 200 -> 14 -> month 7, day 14.
+            if (day <= 186)
+            {
+                month = (day - 1) / 31 + 1;
+                day = (day - 1) % 31 + 1;
+            }
+            else
+            {
+                day = day - 186;
+                month = (day - 1) / 30 + 7;
+                day = (day - 1) % 30 + 1;
+            }
+            string[] output = new string[2];
+
+
+            if (calendar == 3)
+            {
+                // The "##" format prints nothing for zero. Year, month and day are never 0 here
+                // for non-negative input, so they are never blank. Negative Time_Var gives
+                // negative parts.
+                output[0] = year.ToString("##") + "/" + month.ToString("##") + "/" + day.ToString("##") + "\r\n" + (hour).ToString("00") + ":" + (min).ToString("00") + ":" + (dsec).ToString("00");
+                output[1] = year.ToString("##") + "/" + month.ToString("##") + "/" + day.ToString("##") + "    " + (hour).ToString("00") + ":" + (min).ToString("00") + ":" + (dsec).ToString("00");
+            }
+            else if (calendar == 4)
+            {
+                // 21 March 2013 is taken as day 0 in the Gregorian branch, matching the 1392
+                // origin of the Solar branch. The first string leaves out seconds, the second
+                // includes them.
+                DateTime CalMyDate = new DateTime(2013, 3, 21, 0, 0, 0, 0); //Year is 1392 and month is Farvardin
+                output[0] = CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Year.ToString() + "/" + CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Month.ToString() + "/" + CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Day.ToString() + "\r\n" + CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Hour.ToString() + ":" + CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Minute.ToString();
+                output[1] = CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Year.ToString() + "/" + CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Month.ToString() + "/" + CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Day.ToString() + "   " + CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Hour.ToString() + ":" + CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Minute.ToString() + ":" + CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Second.ToString();
+
+            }
+            return output;
+        }
+        public string elapsed_time(int Time_Var, int language)
+        {
+            // A negative count gives negative Days, Hours and Minutes in the text.
+            TimeSpan time = TimeSpan.FromSeconds(Time_Var);
+            string output = "";
+            if (language == 2)
+            {
+                // Both language branches produce the same English text. Any other language value
+                // returns an empty string.
+                output = string.Format("day {0}  hour {1} minute {2}", time.Days, time.Hours, time.Minutes);
+            }
+            else if (language == 1)
+            {
+                output = string.Format("day {0}  hour {1} minute {2}", time.Days, time.Hours, time.Minutes);
+            }
+            return output;
+        }
+        public int YearIsLeap(int d)
+        {
+            // This is a 33-year cycle rule: a year is leap when its remainder mod 33 is in the
+            // listed set. For example, 1395 % 33 = 9, so it has 366 days.
+            d %= 33;
+            if (d == 1 || d == 5 || d == 9 || d == 13 || d == 17 || d == 22 || d == 26 || d == 30)
+                return 1;
+            return 0;
+        }
+        /// <summary>
+        /// Looks first on a ready removable FAT drive labelled DAMANEGAR. If none is found, it
+        /// reads path relative to the working directory and sets setting_hard to 1. The result is
+        /// the file text, or the default JSON text on failure.
+        /// </summary>
+        public string setting_string(string path)
+        {
+            string setting_str = "INACCESSIBLE";
+            DriveInfo[] s = DriveInfo.GetDrives();
+            int pp = 0;
+            try
+            {
+                foreach (DriveInfo drive in s)
+                {
+                    if (drive.DriveType == DriveType.Removable && drive.IsReady == true && drive.VolumeLabel.ToString() == "DAMANEGAR" && drive.DriveFormat.ToString() == "FAT")
+                    {
+                        // The drive root is put before path, so path must be relative without a
+                        // leading separator.
+                        path = drive.ToString() + path;
+                        pp = 1;
+                        setting_str = File.ReadAllText(path);
+                        break;
+                    }
+                }
+                if (pp == 0)
+                {
+                    Global_data.setting_hard = 1;
+                    setting_str = File.ReadAllText(path);
+                }
+            }
+            catch
+            {
+                pp = 0;
+                foreach (DriveInfo drive in s)
+                {
+                    if (drive.DriveType == DriveType.Removable && drive.IsReady == true && drive.VolumeLabel.ToString() == "DAMANEGAR" && drive.DriveFormat.ToString() == "FAT")
+                    {
+                        Global_data.setting_hard = 0;
+                        string phase1 = "{\r\n  \"Name\": \"Device1\",\r\n  \"BuzAct\": 0,\r\n  \"Period\": 6,\r\n";
+                        string phase2 = "  \"Calib\": 0,\r\n";
+                        string phase3 = get_time_date_from_PC(7);
+                        if (phase3 == "")
+                        {
+                            phase3 = "\r\n" + "  \"Year\": 1394" + "\r\n" + "  \"Month\": 5" + "\r\n" + "  \"Day\": 27" + "\r\n" + "  \"Hour\": 16" + "\r\n" + "  \"Minute\": 46" + "\r\n" + "  \"Sec\": 31";
+                        }
+                        string phase4 = "  \"Change\":" + Global_data.Change + "," + "\r\n" + "  \"Min\": 0," + "\r\n" + "  \"Max\": 10," + "\r\n" + "  \"Language\": \"Persian\"," + "\r\n" + "  \"Calendar\": \"Solar\"," + "\r\n" + "  \"Time Pattern\": \"Real\"," + "\r\n" + "  \"Registry check\": \"Checked\"" + "\r\n" + "}";
+
+
+                        setting_str = phase1 + phase2 + phase3 + phase4;
+
+                        // path was already prefixed with the drive root in the try block only if
+                        // that drive was found there. Otherwise it is still the relative path.
+                        if (!File.Exists(path))
+	{
+		using (File.Create(path));
+	}
+
+                        using (StreamWriter outputFile = new StreamWriter(path))
+                        {
+                            outputFile.WriteLine(setting_str);
+                        }
+                        pp = 1;
+                        break;
+                    }
+                }
+                if (pp != 1)
+                {
+                    string phase1 = "{\r\n  \"Name\": \"Device1\",\r\n  \"BuzAct\": 0,\r\n  \"Period\": 6,\r\n";
+                    string phase2 = "  \"Calib\": 0,\r\n";
+                    string phase3 = get_time_date_from_PC(7);
+                    if (phase3 == "")
+                    {
+                        phase3 = "\r\n" + "  \"Year\": 1394" + "\r\n" + "  \"Month\": 5" + "\r\n" + "  \"Day\": 27" + "\r\n" + "  \"Hour\": 16" + "\r\n" + "  \"Minute\": 46" + "\r\n" + "  \"Sec\": 31";
+                    }
+                    string phase4 = "  \"Change\":" + Global_data.Change + "," + "\r\n" + "  \"Min\": 0," + "\r\n" + "  \"Max\": 10," + "\r\n" + "  \"Language\": \"Persian\"," + "\r\n" + "  \"Calendar\": \"Solar\"," + "\r\n" + "  \"Time Pattern\": \"Real\"," + "\r\n" + "  \"Registry check\": \"Checked\"" + "\r\n" + "}";
+
+
+                    setting_str = phase1 + phase2 + phase3 + phase4;
+                    if (!File.Exists(path))
+	{
+		using (File.Create(path));
+	}
+
+                    using (StreamWriter outputFile = new StreamWriter(path))
+                    {
+                        outputFile.WriteLine(setting_str);
+                    }
+                }
+            }
+            return setting_str;
+        }
+        public settingJson setting_parser(string s1, string path)
+        {
+            // "INVALID" only raises the terminate flag. Parsing and reading the settings still go
+            // ahead.
+            if (s1 == "INVALID")
+            {
+                Global_data.terminate = 1;
+            }
+            // A malformed settings text makes DeserializeObject throw JsonReaderException to the
+            // caller.
+            return JsonConvert.DeserializeObject<settingJson>(setting_string(@path));
+        }
+
+        public string[] pc_time_extractor()
+        {
+            // Returns year, month, day, hour, minute and second of the local time in the Solar
+            // calendar, in that order.
+            PersianCalendar persiancalendar1 = new PersianCalendar();
+            DateTime mydate = DateTime.Now;
+            string[] t = new string[6];
+            t[0] = persiancalendar1.GetYear(mydate).ToString();
+            t[1] = persiancalendar1.GetMonth(mydate).ToString();
+            t[2] = persiancalendar1.GetDayOfMonth(mydate).ToString();
+            t[3] = persiancalendar1.GetHour(mydate).ToString();
+            t[4] = persiancalendar1.GetMinute(mydate).ToString();
+            t[5] = persiancalendar1.GetSecond(mydate).ToString();
+            return t;
+        }
+
+        /// <summary>
+        /// Sender 8 gives display text and 7 gives JSON setting lines. Other senders return an
+        /// empty string unless the calendar index is neither 3 nor 4, in which case the setting
+        /// lines are always returned.
+        /// </summary>
+        public string get_time_date_from_PC(int Sender1)
+        {
+            PersianCalendar persiancalendar1 = new PersianCalendar();
+            DateTime mydate = DateTime.Now;
+            string t1 = ""; 
+            if (Global_data.Calendar_index == 3)
+            {
+                if (Sender1 == 8)//show date plus time
+                {
+                    t1 = persiancalendar1.GetYear(mydate).ToString() + "/" + persiancalendar1.GetMonth(mydate).ToString() + "/" + persiancalendar1.GetDayOfMonth(mydate).ToString() + " " + persiancalendar1.GetHour(mydate).ToString() + ":" + persiancalendar1.GetMinute(mydate).ToString() + ":" + persiancalendar1.GetSecond(mydate);
+                }
+                if (Sender1 == 7)//date and time as setting fields
+                {
+                    t1 = "  \"Year\":" + persiancalendar1.GetYear(mydate).ToString() + "," + "\r\n" + "  \"Month\":" + persiancalendar1.GetMonth(mydate).ToString() + "," + "\r\n" + "  \"Day\":" + persiancalendar1.GetDayOfMonth(mydate).ToString() + "," + "\r\n" + "  \"Hour\":" + persiancalendar1.GetHour(mydate).ToString() + "," + "\r\n" + "  \"Minute\":" + persiancalendar1.GetMinute(mydate).ToString() + "," + "\r\n" + "  \"Sec\":" + persiancalendar1.GetSecond(mydate).ToString() + "," + "\r\n";
+                }
+            }
+            else if (Global_data.Calendar_index == 4)
+            {
+                if (Sender1 == 8)//show date plus time
+                {
+                    // The pattern "hh:mm:tt" is a 12-hour clock with an AM/PM marker in place of
+                    // seconds.
+                    t1 = System.DateTime.Now.ToString("yyyy/MM/dd  hh:mm:tt");
+                }
+                if (Sender1 == 7)//date and time as setting fields
+                {
+                    // Even under the Gregorian index, the setting fields are written as Solar date
+                    // parts.
+                    t1 = "  \"Year\":" + persiancalendar1.GetYear(mydate).ToString() + "," + "\r\n" + "  \"Month\":" + persiancalendar1.GetMonth(mydate).ToString() + "," + "\r\n" + "  \"Day\":" + persiancalendar1.GetDayOfMonth(mydate).ToString() + "," + "\r\n" + "  \"Hour\":" + persiancalendar1.GetHour(mydate).ToString() + "," + "\r\n" + "  \"Minute\":" + persiancalendar1.GetMinute(mydate).ToString() + "," + "\r\n" + "  \"Sec\":" + persiancalendar1.GetSecond(mydate).ToString() + "," + "\r\n";
+
+                }
+            }
+            else 
+            {
+                  t1 = "  \"Year\":" + persiancalendar1.GetYear(mydate).ToString() + "," + "\r\n" + "  \"Month\":" + persiancalendar1.GetMonth(mydate).ToString() + "," + "\r\n" + "  \"Day\":" + persiancalendar1.GetDayOfMonth(mydate).ToString() + "," + "\r\n" + "  \"Hour\":" + persiancalendar1.GetHour(mydate).ToString() + "," + "\r\n" + "  \"Minute\":" + persiancalendar1.GetMinute(mydate).ToString() + "," + "\r\n" + "  \"Sec\":" + persiancalendar1.GetSecond(mydate).ToString() + "," + "\r\n";
+
+            }
+            return t1;
+        }
+        public struct json_struct
+        {
+            public string name { get; set; }
+            public int BuzAct { get; set; }
+            public int Max { get; set; }
+            public int Min { get; set; }
+            public double Calib { get; set; }
+            public int Period { get; set; }
+            public int Sec { get; set; }
+            public int Minute { get; set; }
+            public int Hour { get; set; }
+            public int Day { get; set; }
+            public int Mon { get; set; }
+            public int Year { get; set; }
+            public int Change { get; set; }
+            public string Calendar { get; set; }
+            public string Language { get; set; }
+            public string Time_Pattern { get; set; }
+            public string Reg_check { get; set; }
+        }
+    }
+}
