@@ -13,14 +13,6 @@ using Excel = Microsoft.Office.Interop.Excel;
 namespace damanegar
 {
 
-    public delegate void PassInfoEventHandler(PassInfoEventArgs e);
-
-    public delegate void SectorInfoEventHandler(SectorInfoEventArgs e);
-
-    public delegate void WipeDoneEventHandler(WipeDoneEventArgs e);
-
-    public delegate void WipeErrorEventHandler(WipeErrorEventArgs e);
-
     public partial class datalogger : Form
     {
         private DataGridViewPrinter MyDataGridViewPrinter;
@@ -54,6 +46,13 @@ namespace damanegar
                 
                 this.Close();
 
+            }
+            // .dsm files are registered to open with this program once. The flag is kept in
+            // setting.dss when the settings are next saved.
+            if (Global_data.registry_checker != Constants.REG_CHECKED)
+            {
+                memo.file_association_setting();
+                Global_data.registry_checker = Constants.REG_CHECKED;
             }
             zgc.Visible = false;
 
@@ -554,11 +553,12 @@ namespace damanegar
                 {
                     max_index = 2;
                 }
-                string name_string;
+                string name_string = "";
+                string setting_string = "";
                 if (path_index == 1 && max_index == 2)
                 {
                     name_string = "{\r\n  \"Name\": \"" + Global_data.name + "\",\r\n  \"BuzAct\": " + Global_data.BuzAct + ",\r\n  \"Period\": " + Global_data.Period + ",\r\n";
-                    string setting_string = "  \"Calib\": " + Global_data.Calib + ",\r\n" + time_string + "  \"Change\":" + Global_data.Change + "," + Environment.NewLine + "  \"Min\": " + Global_data.Min + "," + Environment.NewLine + "  \"Max\": " + Global_data.Max + "," + Environment.NewLine + "  \"Language\": \"" + Global_data.Language + "\"," + Environment.NewLine + "  \"Calendar\": \"" + Global_data.Calendar + "\"," + Environment.NewLine + "  \"Time Pattern\": \"" + Global_data.Time_Pattern + "\"," + Environment.NewLine + "  \"Registry checker\": \"" + Global_data.registry_checker + "\"," + Environment.NewLine + "}";
+                    setting_string = "  \"Calib\": " + Global_data.Calib + ",\r\n" + time_string + "  \"Change\":" + Global_data.Change + "," + Environment.NewLine + "  \"Min\": " + Global_data.Min + "," + Environment.NewLine + "  \"Max\": " + Global_data.Max + "," + Environment.NewLine + "  \"Language\": \"" + Global_data.Language + "\"," + Environment.NewLine + "  \"Calendar\": \"" + Global_data.Calendar + "\"," + Environment.NewLine + "  \"Time Pattern\": \"" + Global_data.Time_Pattern + "\"," + Environment.NewLine + "  \"Registry checker\": \"" + Global_data.registry_checker + "\"," + Environment.NewLine + "}";
 
 
 
@@ -658,7 +658,7 @@ namespace damanegar
                 if (path_index == 2 && max_index == 2)
                 {
                     name_string = "{\r\n  \"Name\": \"" + Global_data.name + "\",\r\n  \"BuzAct\": " + Global_data.BuzAct + ",\r\n  \"Period\": " + Global_data.Period + ",\r\n";
-                    string setting_string = "  \"Calib\": " + Global_data.Calib + ",\r\n" + time_string + "  \"Change\":" + Global_data.Change + "," + Environment.NewLine + "  \"Min\": " + Global_data.Min + "," + Environment.NewLine + "  \"Max\": " + Global_data.Max + "," + Environment.NewLine + "  \"Language\": \"" + Global_data.Language + "\"," + Environment.NewLine + "  \"Calendar\": \"" + Global_data.Calendar + "\"," + Environment.NewLine + "  \"Time Pattern\": \"" + Global_data.Time_Pattern + "\"," + Environment.NewLine + "  \"Registry checker\": \"" + Global_data.registry_checker + "\"," + Environment.NewLine + "}";
+                    setting_string = "  \"Calib\": " + Global_data.Calib + ",\r\n" + time_string + "  \"Change\":" + Global_data.Change + "," + Environment.NewLine + "  \"Min\": " + Global_data.Min + "," + Environment.NewLine + "  \"Max\": " + Global_data.Max + "," + Environment.NewLine + "  \"Language\": \"" + Global_data.Language + "\"," + Environment.NewLine + "  \"Calendar\": \"" + Global_data.Calendar + "\"," + Environment.NewLine + "  \"Time Pattern\": \"" + Global_data.Time_Pattern + "\"," + Environment.NewLine + "  \"Registry checker\": \"" + Global_data.registry_checker + "\"," + Environment.NewLine + "}";
 
 
 
@@ -700,6 +700,23 @@ namespace damanegar
                     }
                 }
 
+
+                // Without the logger the settings go straight to the given path.
+                if (Global_data.setting_hard == 1 && max_index == 2)
+                {
+                    using (StreamWriter outputFile = new StreamWriter(path))
+                    {
+                        outputFile.WriteLine(name_string + setting_string);
+                    }
+                    if (radioButton_english.Checked)
+                    {
+                        MessageBox.Show("Information saved in setting file", "information", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                    if (radioButton_persian.Checked)
+                    {
+                        MessageBox.Show("اطلاعات در فایل تنظیمات ذخیره شد", "اطلاعات", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                }
 
                 if (max_index == 1)
                 {

@@ -87,6 +87,7 @@ namespace damanegar
             Global_data.Calib = output.Calib;
             check++;
             output.Change = input.Change;
+            Global_data.Change = output.Change;
             check++;
             output.Min = input.Min;
             Global_data.Min = output.Min;
@@ -123,6 +124,8 @@ namespace damanegar
             else 
                 Global_data.Time_Pattern_index = 5;
             check++;
+            output.Reg_check = input.Reg_check;
+            Global_data.registry_checker = output.Reg_check;
             check++;
 
             // setting_hard chooses which branch rebuilds the file. Both write the same defaults to

@@ -37,6 +37,8 @@ namespace damanegar
             this.openToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_save = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem_print = new System.Windows.Forms.ToolStripMenuItem();
+            this.deleteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.copyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -115,6 +117,8 @@ namespace damanegar
             this.openToolStripMenuItem,
             this.toolStripMenuItem_save,
             this.toolStripMenuItem_print,
+            this.deleteToolStripMenuItem,
+            this.copyToolStripMenuItem,
             this.exitToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             resources.ApplyResources(this.fileToolStripMenuItem, "fileToolStripMenuItem");
@@ -136,6 +140,18 @@ namespace damanegar
             this.toolStripMenuItem_print.Name = "toolStripMenuItem_print";
             resources.ApplyResources(this.toolStripMenuItem_print, "toolStripMenuItem_print");
             this.toolStripMenuItem_print.Click += new System.EventHandler(this.toolStripMenuItem_print_Click);
+            // 
+            // deleteToolStripMenuItem
+            // 
+            this.deleteToolStripMenuItem.Name = "deleteToolStripMenuItem";
+            resources.ApplyResources(this.deleteToolStripMenuItem, "deleteToolStripMenuItem");
+            this.deleteToolStripMenuItem.Click += new System.EventHandler(this.deleteToolStripMenuItem_Click);
+            // 
+            // copyToolStripMenuItem
+            // 
+            this.copyToolStripMenuItem.Name = "copyToolStripMenuItem";
+            resources.ApplyResources(this.copyToolStripMenuItem, "copyToolStripMenuItem");
+            this.copyToolStripMenuItem.Click += new System.EventHandler(this.copyToolStripMenuItem_Click);
             // 
             // exitToolStripMenuItem
             // 
@@ -609,6 +625,8 @@ namespace damanegar
         private ZedGraph.ZedGraphControl zgc;
         private ToolStripMenuItem toolStripMenuItem_save;
         private ToolStripMenuItem toolStripMenuItem_print;
+        private ToolStripMenuItem deleteToolStripMenuItem;
+        private ToolStripMenuItem copyToolStripMenuItem;
         private CheckBox checkBox_time;
         private System.Drawing.Printing.PrintDocument printDocument1;
         private Label label_Filename;

@@ -71,6 +71,7 @@ namespace damanegar
         }
         public void checkbox_task(int language, CheckBox checkbox1)
         {
+            checkbox1.Checked = Global_data.Change == 1;
             // Persian needs a larger font and a position further right than English.
             if (language == 2)
             {

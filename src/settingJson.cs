@@ -1,8 +1,10 @@
+using Newtonsoft.Json;
+
 namespace damanegar
 {
     /// <summary>
     /// Shape of the settings file as Newtonsoft.Json reads and writes it. Property names must stay
-    /// the same as the JSON keys.
+    /// the same as the JSON keys, except where JsonProperty names a key with a space.
     /// </summary>
     public class settingJson
     {
@@ -28,7 +30,9 @@ namespace damanegar
         public int Change { get; set; }
         public string Calendar { get; set; }
         public string Language { get; set; }
+        [JsonProperty("Time Pattern")]
         public string Time_Pattern { get; set; }
+        [JsonProperty("Registry checker")]
         public string Reg_check { get; set; }
     }
 

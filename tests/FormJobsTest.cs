@@ -1,0 +1,158 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+using ZedGraph;
+
+namespace damanegar.Tests
+{
+    /// <summary>
+    /// The jobs as the program runs them: the main form built as Program.Main builds it.
+    /// </summary>
+    public class FormJobsTest
+    {
+        [Fact]
+        public void Starting_with_a_dsm_fills_the_table_chart_and_device_parameters()
+        {
+            string folder = TestFiles.NewFolder(TestFiles.Setting());
+            string path = TestFiles.WriteDsm(folder, 20.5, 6427.8, 6453.5, -100, 21);
+            data_manipulation memo = new data_manipulation();
+
+            using (datalogger form = new datalogger(path, 2))
+            {
+                DataGridView grid = TestFiles.Find<DataGridView>(form, "dataGridView1");
+                Assert.Equal(5, grid.Rows.Count);
+                Assert.Equal("1", grid.Rows[0].Cells[0].Value);
+                Assert.Equal(memo.real_time(3, TestFiles.Period + TestFiles.Start)[1], grid.Rows[0].Cells[1].Value);
+                Assert.Equal("20.5", grid.Rows[0].Cells[2].Value);
+                Assert.Equal("D.C", grid.Rows[1].Cells[2].Value);
+                Assert.Equal(Color.Red, grid.Rows[1].Cells[2].Style.BackColor);
+                Assert.Equal(Color.DarkBlue, grid.Rows[2].Cells[2].Style.BackColor);
+                Assert.Equal(Color.DarkBlue, grid.Rows[3].Cells[2].Style.BackColor);
+                Assert.Equal(memo.real_time(3, 5 * TestFiles.Period + TestFiles.Start)[1], grid.Rows[4].Cells[1].Value);
+
+                Assert.Equal(memo.real_time(3, TestFiles.Start)[1], TestFiles.Find<TextBox>(form, "txt_start_sampling").Text);
+                Assert.Equal("five minutes", TestFiles.Find<TextBox>(form, "txt_period").Text);
+                Assert.Equal("Start Volt: 3600 mv", TestFiles.Find<System.Windows.Forms.Label>(form, "label_StartVol").Text);
+                Assert.Equal("Filename = " + path, TestFiles.Find<System.Windows.Forms.Label>(form, "label_Filename").Text);
+
+                GraphPane pane = TestFiles.Find<ZedGraphControl>(form, "zgc").GraphPane;
+                Assert.Equal(5, pane.CurveList[0].Points.Count);
+                Assert.True(double.IsNaN(pane.CurveList[0].Points[1].Y));
+                Assert.Contains("S/N : \"12ab34\"", pane.Title.Text);
+                Assert.Contains("Allowed Minimum : -10", pane.XAxis.Title.Text);
+                LineObj[] alarms = pane.GraphObjList.OfType<LineObj>().ToArray();
+                Assert.Equal(new[] { Color.Red, Color.Blue }, alarms.Select(line => line.Line.Color));
+                Assert.Equal(new[] { 30.0, -10.0 }, alarms.Select(line => line.Location.Y));
+            }
+        }
+
+        [Fact]
+        public void Opening_a_setting_file_fills_the_setting_tab()
+        {
+            string folder = TestFiles.NewFolder(TestFiles.Setting());
+            string other = Path.Combine(folder, "other.dss");
+            File.WriteAllText(other, TestFiles.Setting().Replace("Freezer7", "Fridge2").Replace("\"Max\": 12", "\"Max\": 25"));
+
+            using (datalogger form = new datalogger("", 1))
+            {
+                form.file_opener(other, 1, 2);
+                Assert.Equal("Fridge2", TestFiles.Find<TextBox>(form, "txt_name").Text);
+                Assert.Equal(3, TestFiles.Find<NumericUpDown>(form, "num_ud_min").Value);
+                Assert.Equal(25, TestFiles.Find<NumericUpDown>(form, "num_ud_max").Value);
+                Assert.Equal("1.5", TestFiles.Find<TextBox>(form, "txt_calib").Text);
+                Assert.Equal(10, TestFiles.Find<ComboBox>(form, "CB1_period").SelectedIndex);
+                Assert.Equal(1, TestFiles.Find<ComboBox>(form, "CB1_alarm").SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void A_saved_setting_file_comes_back_on_the_next_start()
+        {
+            TestFiles.NewFolder(TestFiles.Setting("English", "Gregorian", "Elapsed", 0));
+
+            using (datalogger form = new datalogger("", 1))
+            {
+                Assert.Equal("Setting", TestFiles.Find<TabControl>(form, "tabControl1").TabPages[2].Text);
+                Assert.True(TestFiles.Find<RadioButton>(form, "radioButton_english").Checked);
+                Assert.True(TestFiles.Find<RadioButton>(form, "radioButton_gregorian").Checked);
+                Assert.True(TestFiles.Find<RadioButton>(form, "radioButton_elapsed").Checked);
+                Assert.False(TestFiles.Find<CheckBox>(form, "checkBox_time").Checked);
+                Assert.Equal("Freezer7", TestFiles.Find<TextBox>(form, "txt_name").Text);
+                Assert.Equal(12, TestFiles.Find<NumericUpDown>(form, "num_ud_max").Value);
+                Assert.Equal("one hour", TestFiles.Find<ComboBox>(form, "CB1_period").Text);
+                Assert.Equal("Active", TestFiles.Find<ComboBox>(form, "CB1_alarm").Text);
+                Assert.Equal(Constants.REG_CHECKED, Global_data.registry_checker);
+            }
+        }
+
+        [Fact]
+        public void The_first_start_in_an_empty_folder_writes_defaults_opens_in_persian_and_registers_dsm()
+        {
+            string folder = TestFiles.NewFolder();
+            DeleteRegistration();
+
+            using (datalogger form = new datalogger("", 1))
+            {
+                Assert.Contains("\"Language\": \"Persian\"", File.ReadAllText(Path.Combine(folder, "setting.dss")));
+                Assert.True(TestFiles.Find<RadioButton>(form, "radioButton_persian").Checked);
+                Assert.Equal("تنظیمات", TestFiles.Find<TabControl>(form, "tabControl1").TabPages[2].Text);
+                Assert.Equal("Device1", TestFiles.Find<TextBox>(form, "txt_name").Text);
+            }
+            using (RegistryKey dsm = Registry.ClassesRoot.OpenSubKey(".dsm"))
+            using (RegistryKey command = Registry.ClassesRoot.OpenSubKey("dsm_file\\shell\\open\\command"))
+            {
+                Assert.Equal("dsm_file", dsm.GetValue(""));
+                Assert.EndsWith(new FileInfo(Application.ExecutablePath).Name + "\" \"%1\"", (string)command.GetValue(""));
+            }
+            Assert.Equal(Constants.REG_CHECKED, Global_data.registry_checker);
+        }
+
+        [Fact]
+        public void A_start_after_the_registration_was_recorded_does_not_register_again()
+        {
+            TestFiles.NewFolder(TestFiles.Setting());
+            DeleteRegistration();
+
+            using (new datalogger("", 1))
+            {
+            }
+            Assert.Null(Registry.ClassesRoot.OpenSubKey(".dsm"));
+        }
+
+        [Fact]
+        public void The_file_menu_offers_delete_and_copy()
+        {
+            TestFiles.NewFolder(TestFiles.Setting());
+            using (datalogger form = new datalogger("", 1))
+            {
+                ToolStripMenuItem file = (ToolStripMenuItem)TestFiles.Find<MenuStrip>(form, "menuStrip1").Items[0];
+                Assert.Equal(new[] { "Open", "Save", "Print", "Delete", "Copy", "Exit" }, file.DropDownItems.Cast<ToolStripItem>().Select(item => item.Text));
+            }
+        }
+
+        [Fact]
+        public void About_shows_the_software_constants_and_ok_closes_it()
+        {
+            AboutBox1 about = new AboutBox1();
+            about.Show();
+            string[] texts = about.Controls.Cast<Control>().Select(control => control.Text).ToArray();
+            Assert.Equal(Constants.ABOUT_TITLE, about.Text);
+            Assert.Equal(new[] { Constants.SOFTWARE_NAME, Constants.SOFTWARE_VERSION, Constants.VERSION_DATE, Constants.COMPANY_NAME, Constants.ABOUT_DESCRIPTION, Constants.WEBSITE_ADDRESS, "OK" }, texts);
+
+            ((Button)about.Controls["okButton"]).PerformClick();
+            Assert.True(about.IsDisposed);
+        }
+
+        static void DeleteRegistration()
+        {
+            foreach (string key in new[] { ".dsm", "dsm_file" })
+            {
+                if (Registry.ClassesRoot.OpenSubKey(key) != null)
+                    Registry.ClassesRoot.DeleteSubKeyTree(key);
+            }
+        }
+    }
+}
