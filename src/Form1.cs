@@ -1051,9 +1051,8 @@ namespace damanegar
                         case 1:
                             if (Global_data.init_factor != 0)
                             {
-                                // Image.Save without a format argument picks the encoder from the
-                                // file extension.
-                                zgc.MasterPane.GetImage().Save(filepath);
+                                // The encoder follows the chosen filter: png, jpg or gif.
+                                zgc.MasterPane.GetImage().Save(filepath, System.Drawing.Imaging.ImageFormat.Png);
                             }
                             else
                             {
@@ -1063,7 +1062,7 @@ namespace damanegar
                         case 2:
                             if (Global_data.init_factor != 0)
                             {
-                                zgc.MasterPane.GetImage().Save(filepath);
+                                zgc.MasterPane.GetImage().Save(filepath, System.Drawing.Imaging.ImageFormat.Jpeg);
                             }
                             else
                             {
@@ -1073,7 +1072,7 @@ namespace damanegar
                         case 3:
                             if (Global_data.init_factor != 0)
                             {
-                                zgc.MasterPane.GetImage().Save(filepath);
+                                zgc.MasterPane.GetImage().Save(filepath, System.Drawing.Imaging.ImageFormat.Gif);
                             }
                             else
                             {
