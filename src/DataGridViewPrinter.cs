@@ -38,8 +38,8 @@ namespace damanegar
             IsWithPaging = WithPaging;
         }
 
-        // The page is drawn in points, the one unit in which Mono sizes text alike on a printer
-        // and on an image. The page settings count in hundredths of an inch, the grid in pixels.
+        // The page is drawn in points, the unit in which Mono's printer places shapes and text
+        // alike. The page settings count in hundredths of an inch, the grid in pixels.
         private const float PointsPerHundredth = 0.72f;
         private const float PointsPerPixel = 0.75f;
 
