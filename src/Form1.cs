@@ -336,6 +336,10 @@ namespace damanegar
 
         public void chart_task(int RBC_time_pattern, int RBC_calendar, int RBC_language, int chart_period, int start_time, int min, int max, int serial, int[] data_setting, string device_name, System.Data.DataTable datatable)
         {
+            // Mono keeps the window that zgc made before it was put on the page under its hidden
+            // parking window until the form shows it; putting zgc back on the page moves it there.
+            zgc.Parent = null;
+            zgc.Parent = tabPage_chart;
             zgc.Visible = true;
             zgc.GraphPane.CurveList.Clear();
             zgc.GraphPane.GraphObjList.Clear();

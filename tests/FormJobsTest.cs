@@ -50,6 +50,37 @@ namespace damanegar.Tests
         }
 
         [Fact]
+        public void A_data_file_opened_from_the_menu_is_drawn_on_the_chart_page()
+        {
+            string folder = TestFiles.NewFolder(TestFiles.Setting());
+            string path = TestFiles.WriteDsm(folder, 20.5, 6427.8, 6453.5, -100, 21);
+
+            using (datalogger form = new datalogger("", 1))
+            {
+                form.Show();
+                Application.DoEvents();
+                // As File > Open does once its dialog closes, on a form already shown.
+                form.file_opener(path, 1, 1);
+                for (int i = 0; i < 20; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+
+                // The bare page is a light gradient; the drawn chart has black axes, text and curve.
+                TabPage page = TestFiles.Find<TabPage>(form, "tabPage_chart");
+                Rectangle area = Rectangle.Intersect(page.RectangleToScreen(page.ClientRectangle), Screen.PrimaryScreen.Bounds);
+                using (Bitmap shot = new Bitmap(area.Width, area.Height))
+                {
+                    using (Graphics graphics = Graphics.FromImage(shot))
+                        graphics.CopyFromScreen(area.Location, Point.Empty, area.Size);
+                    int dark = Enumerable.Range(0, area.Width * area.Height).Count(i => shot.GetPixel(i % area.Width, i / area.Width).GetBrightness() < 0.25);
+                    Assert.True(dark > 1000, dark + " dark pixels on the chart page");
+                }
+            }
+        }
+
+        [Fact]
         public void Opening_a_setting_file_fills_the_setting_tab()
         {
             string folder = TestFiles.NewFolder(TestFiles.Setting());
