@@ -1371,9 +1371,8 @@ namespace damanegar
 
             if (ofd.ShowDialog() == DialogResult.OK)
             {
-                // The target is the root of the current drive, and File.Copy throws if setting.dss
-                // already exists there.
-                File.Copy(ofd.FileName,@"\setting.dss");
+                // The target is the root of the current drive; an existing setting.dss there is replaced.
+                File.Copy(ofd.FileName,@"\setting.dss", true);
             }
         }
 
