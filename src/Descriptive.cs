@@ -37,7 +37,7 @@ namespace damanegar
             double s2 = 0;
             double[] s2array = new double[data.Length];
 
-            double mult = 1;
+            double mult = 0;
             double div = 0; 
             double sd, mm, sum;
             for (int count = 0; count < data.Length; count++)
@@ -67,18 +67,18 @@ namespace damanegar
                 s2array[count] = Math.Pow(data[count], 2);
                 sf += s2array[count];
 
-                // The product and the reciprocal sum feed the geometric and harmonic means.
-                // Reciprocals assume no reading is zero.
-                mult *= data[count];
+                // The sum of logarithms (the product would overflow) and the reciprocal sum feed
+                // the geometric and harmonic means. Logarithms assume readings above zero.
+                mult += Math.Log(data[count]);
                 div += 1 / data[count];
             }
             Result.Count = (uint)data.Length;
             sum = Result.Count;
             Result.Mean = Result.Sum / sum;
 
-            // Geometric mean is the n-th root of the product. For example, readings 2 and 8 give a
-            // product of 16, and sqrt(16) = 4.
-            Result.GeometricMean = Math.Pow(mult, 1 / sum);
+            // Geometric mean is the n-th root of the product, the exponential of the mean
+            // logarithm. For example, readings 2 and 8 give a product of 16, and sqrt(16) = 4.
+            Result.GeometricMean = Math.Exp(mult / sum);
             // Harmonic mean is n divided by the sum of reciprocals. For example, readings 2 and 8
             // give 2 / (0.5 + 0.125) = 3.2.
             Result.HarmonicMean = 1 / (div / sum);
@@ -154,9 +154,9 @@ namespace damanegar
         /// </summary>
         internal static double percentile(double[] sortedData, double p)
         {
-            // A p of 100 or more returns the largest value directly, because the upper neighbour
-            // would fall past the end of the array.
-            if (p >= 100.0d) return sortedData[sortedData.Length - 1];
+            // A p of 100 or more, or a single value, returns the largest value directly, because
+            // the upper neighbour would fall past the end of the array.
+            if (p >= 100.0d || sortedData.Length == 1) return sortedData[sortedData.Length - 1];
 
             double nearest = (sortedData.Length + 1) * p / 100.0d;
             double lower = 0;

@@ -39,13 +39,13 @@ namespace damanegar
             damanegar.form_elements elements = new damanegar.form_elements();
 
             // The settings file next to the program is parsed first. If parsing sets terminate,
-            // the form closes before the controls are configured.
+            // the form closes and the controls are not configured.
             memo.setting_structure(memo.setting_parser(memo.setting_string("setting.dss"), "setting.dss"), 1);
             if (Global_data.terminate == 1)
             {
                 
                 this.Close();
-
+                return;
             }
             // .dsm files are registered to open with this program once. The flag is kept in
             // setting.dss when the settings are next saved.
@@ -324,13 +324,6 @@ namespace damanegar
                 {
                     MessageBox.Show("لطفا یک فایل انتخاب کنید", "هشدار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
-
-                // When setting_hard is 1, a file without the header is treated as fatal and the
-                // form closes.
-                if(Global_data.setting_hard == 1)
-                {
-                    this.Close();
-                }
             }
         }
 
@@ -363,6 +356,17 @@ namespace damanegar
             // starts at 8.
             double temp_min = Double.Parse(chart_info[3]);
             double temp_max = Double.Parse(chart_info[4]);
+            // Limits above 128 are folded back as signed bytes. For example, 246 becomes -10. The Y
+            // scale and the alarm lines both use the folded values.
+            if (min > 128)
+            {
+                min = min - 256;
+            }
+            if (max > 128)
+            {
+                max = max - 256;
+            }
+
             if (min < temp_min)
             {
                 zgc.GraphPane.YAxis.Scale.Min = min - 2;
@@ -388,10 +392,10 @@ namespace damanegar
             zgc.GraphPane.XAxis.MajorGrid.IsVisible = true;
             zgc.GraphPane.YAxis.MajorGrid.IsVisible = true;
             PointPairList list = new PointPairList();
-            // These are fixed 100000-entry buffers, so a table with more rows than that overflows
-            // them. They are then trimmed to cnt entries for the text axis.
-            string[] timein = new string[100000];
-            double[] tempout = new double[100000];
+            // These buffers have room for every row of the table. They are then trimmed to cnt
+            // entries for the text axis.
+            string[] timein = new string[datatable.Rows.Count];
+            double[] tempout = new double[datatable.Rows.Count];
 
             foreach (DataRow row in datatable.Rows)
             {
@@ -417,9 +421,9 @@ namespace damanegar
 
 
 
-                // Markers and readings outside -100..100 are plotted as NaN, which ZedGraph leaves
-                // as a gap in the line instead of a spike.
-                if (num == 6453.5 || num < -100 || num > 100)
+                // Markers (-100 among them) and readings outside -100..100 are plotted as NaN,
+                // which ZedGraph leaves as a gap in the line instead of a spike.
+                if (num == 6453.5 || num <= -100 || num > 100)
                 {
                     tempout[cnt] = mynull == null ? Double.NaN : (double)mynull;
                 }
@@ -474,17 +478,6 @@ namespace damanegar
                 zgc.GraphPane.YAxis.Title.Text = "TEMPERATURE";
                 zgc.GraphPane.XAxis.Title.Text = "TIME" + chart_info[6];
             }
-            // Limits above 128 are folded back as signed bytes. For example, 246 becomes -10. This
-            // happens only after the Y scale is set, so the scale uses the unfolded values.
-            if (min > 128)
-            {
-                min = min - 256;
-            }
-            if (max > 128)
-            {
-                max = max - 256;
-            }
-
             double y = max;
 
             LineObj topLine;
@@ -517,17 +510,23 @@ namespace damanegar
         /// <summary>
         /// This writes the current settings as a JSON-like text file and copies it to the root of
         /// every ready removable FAT drive labelled DAMANEGAR. path_index 1 uses the device path.
-        /// path_index 2 is used both for the same copy and when the save dialog supplies a path.
-        /// The returned array is always all zeros.
+        /// path_index 2 makes the same copy and also writes path itself, the save dialog's choice.
+        /// Element 0 of the returned array is 1 once the user confirmed valid settings, else 0.
         /// </summary>
         private int[] setting_logger(string path, int path_index)
         {
             int[] factor_index = new int[3];
             int factor = 0;
             string time_string = "";
-            // A calibration text that does not parse throws here, before any confirmation is
-            // shown.
-            Global_data.Calib = Double.Parse(txt_calib.Text);
+            // A calibration text that does not parse is reported before any confirmation is
+            // shown, and nothing is saved.
+            double calib;
+            if (!Double.TryParse(txt_calib.Text, out calib))
+            {
+                MessageBox.Show("Calibration is not a number!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return factor_index;
+            }
+            Global_data.Calib = calib;
 
             Global_data.change_data = 1;
             damanegar.data_manipulation memo = new damanegar.data_manipulation();
@@ -556,6 +555,7 @@ namespace damanegar
                 else
                 {
                     max_index = 2;
+                    factor_index[0] = 1;
                 }
                 string name_string = "";
                 string setting_string = "";
@@ -625,7 +625,7 @@ namespace damanegar
                                 {
                                     outputFile.WriteLine(name_string + setting_string);
                                 }
-                                if (!File.Exists(path))
+                                if (!File.Exists(drive.RootDirectory + @"\setting.dss"))
                                 {
                                     File.Copy(Environment.CurrentDirectory + @"\setting.dss", drive.RootDirectory + @"\setting.dss");
                                     if (radioButton_english.Checked)
@@ -641,7 +641,7 @@ namespace damanegar
                                 else
                                 {
                                     // If file found, delete it    
-                                    File.Delete(path);
+                                    File.Delete(drive.RootDirectory + @"\setting.dss");
                                     System.Threading.Thread.Sleep(200);
                                     File.Copy(Environment.CurrentDirectory + @"\setting.dss", drive.RootDirectory + @"\setting.dss");
 
@@ -654,6 +654,7 @@ namespace damanegar
                                         MessageBox.Show("اطلاعات در فایل تنظیمات ذخیره شد", "هشدار", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                     }
                                 }
+                                break;
                             }
 
                         }
@@ -675,14 +676,14 @@ namespace damanegar
                                 outputFile.WriteLine(name_string + setting_string);
                             }
 
-                            if (!File.Exists(path))
+                            if (!File.Exists(drive.RootDirectory + @"\setting.dss"))
                             {
                                 File.Copy(Environment.CurrentDirectory + @"\setting.dss", drive.RootDirectory + @"\setting.dss");
                             }
                             else
                             {
                                 // If file found, delete it    
-                                File.Delete(path);
+                                File.Delete(drive.RootDirectory + @"\setting.dss");
                                 System.Threading.Thread.Sleep(200);
                                 File.Copy(Environment.CurrentDirectory + @"\setting.dss", drive.RootDirectory + @"\setting.dss");
                             }
@@ -705,8 +706,9 @@ namespace damanegar
                 }
 
 
-                // Without the logger the settings go straight to the given path.
-                if (Global_data.setting_hard == 1 && max_index == 2)
+                // Without the logger, or with a path from the save dialog, the settings go straight
+                // to the given path.
+                if ((Global_data.setting_hard == 1 || path_index == 2) && max_index == 2)
                 {
                     using (StreamWriter outputFile = new StreamWriter(path))
                     {
@@ -803,7 +805,6 @@ namespace damanegar
                         MessageBox.Show("File is invalid", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
 
-                    Close();
                     MessageBox.Show(error.Message);
                 }
             }
@@ -817,15 +818,16 @@ namespace damanegar
 
         /// <summary>
         /// setting_hard 0 writes to the device path. Otherwise the user is told that the file is
-        /// kept beside the program, and mode 2 is used. change_data 2 marks the settings as saved,
-        /// so closing the form does not ask again.
+        /// kept beside the program, and mode 2 is used. change_data 2 marks the settings as saved
+        /// once the user confirmed them, so closing the form does not ask again.
         /// </summary>
         private void btn_register_Click(object sender, EventArgs e)
         {
 
+            int[] factor_index = new int[3];
             if (Global_data.setting_hard == 0)
             {
-                setting_logger("setting.dss", 1);
+                factor_index = setting_logger("setting.dss", 1);
                 
                 if (Global_data.Language == "English")
                 {
@@ -836,7 +838,8 @@ namespace damanegar
                 {
                     MessageBox.Show("نماییدejectلطفا قبل از بیرون کشیدن دستگاه آن را ", "هشدار", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
-                Global_data.change_data = 2;
+                if (factor_index[0] == 1)
+                    Global_data.change_data = 2;
             }
             else
             {
@@ -849,8 +852,9 @@ namespace damanegar
                     MessageBox.Show(" دمانگار به کامپیوتر شما وصل نیست  ، یا نام آن متفاوت است  ،  فایل تنظیمات در کنار نرم افزار در کامپیوتر شما ذخیره می شود ، برای ذخیره فایل تنظیمات در جای دیگری در کامپیوتر خود از طریق منوی فایل و گزینه ذخیره و انتخاب فرمت فایل تنظیمات ، این کار را انجام دهید ", "هشدار", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
-                setting_logger("setting.dss", 2);
-                Global_data.change_data = 2;
+                factor_index = setting_logger("setting.dss", 2);
+                if (factor_index[0] == 1)
+                    Global_data.change_data = 2;
             }
         }
 
@@ -1371,8 +1375,12 @@ namespace damanegar
 
             if (ofd.ShowDialog() == DialogResult.OK)
             {
-                // The target is the root of the current drive; an existing setting.dss there is replaced.
-                File.Copy(ofd.FileName,@"\setting.dss", true);
+                // The target is the root of the logger's drive; an existing setting.dss there is replaced.
+                foreach (DriveInfo drive in allDrives)
+                {
+                    if (drive.DriveType == DriveType.Removable && drive.IsReady && drive.VolumeLabel.ToString() == "DAMANEGAR" && drive.DriveFormat.ToString() == "FAT")
+                        File.Copy(ofd.FileName, drive.RootDirectory + @"\setting.dss", true);
+                }
             }
         }
 

@@ -27,33 +27,33 @@ namespace damanegar
             // registration do not survive. The key list is read once before the deletes.
             if (Array.IndexOf(keyNames, ".dsm") >= 0)
                 root.DeleteSubKeyTree(".dsm");
-            root.CreateSubKey(".dsm");
+            root.CreateSubKey(".dsm").Close();
             Microsoft.Win32.RegistryKey subkey = root.OpenSubKey(".dsm", true);
             subkey.SetValue("", "dsm_file");
             subkey.Close();
-            root.CreateSubKey(".dsm" + "\\ShellNew");
+            root.CreateSubKey(".dsm" + "\\ShellNew").Close();
             Microsoft.Win32.RegistryKey subkey1 = root.OpenSubKey(".dsm" + "\\ShellNew", true);
             subkey1.SetValue("NullFile", "");
             subkey1.Close();
             if (Array.IndexOf(keyNames, "dsm_file") >= 0)
                 root.DeleteSubKeyTree("dsm_file");
-            root.CreateSubKey("dsm_file");
+            root.CreateSubKey("dsm_file").Close();
             Microsoft.Win32.RegistryKey subkey2 = root.OpenSubKey("dsm_file", true);
             subkey2.SetValue("", "My dsm Document");
             // Also writes a DWORD BrowserFlags = 8 into dsm_file.
             subkey2.SetValue("BrowserFlags", 8, Microsoft.Win32.RegistryValueKind.DWord);
             subkey2.Close();
-            root.CreateSubKey("dsm_file" + "\\DefaultIcon");
+            root.CreateSubKey("dsm_file" + "\\DefaultIcon").Close();
             Microsoft.Win32.RegistryKey subkey3 = root.OpenSubKey("dsm_file" + "\\DefaultIcon", true);
             subkey3.SetValue("", AppPathName + "\\" + applicationName);
             subkey3.Close();
-            root.CreateSubKey("dsm_file" + "\\shell\\open\\command");
+            root.CreateSubKey("dsm_file" + "\\shell\\open\\command").Close();
             Microsoft.Win32.RegistryKey subkey4 = root.OpenSubKey("dsm_file" + "\\shell\\open\\command", true);
             subkey4.SetValue("", fileOpenCmd);
             subkey4.Close();
             // Registers the same open command under Applications, so "Open with" also launches
             // this executable.
-            root.CreateSubKey("Applications" + "\\" + applicationName + "\\shell\\open\\command");
+            root.CreateSubKey("Applications" + "\\" + applicationName + "\\shell\\open\\command").Close();
             Microsoft.Win32.RegistryKey sbkey5 = root.OpenSubKey("Applications" + "\\" + applicationName + "\\shell\\open\\command", true);
             sbkey5.SetValue("", fileOpenCmd);
             sbkey5.Close();
@@ -220,9 +220,8 @@ namespace damanegar
             // Index 0 is never set and index 5 is always empty. Callers read indexes 1..6.
             string[] output = new string[7];
             float temp2 = (float)0;
-            // The buffer holds at most 100000 valid readings. A table with more passing rows
-            // throws IndexOutOfRangeException.
-            double[] tempnum = new double[100000];
+            // The buffer has room for every row of the table.
+            double[] tempnum = new double[datatable.Rows.Count];
             int count = 0;
             foreach (DataRow row in datatable.Rows)
             {
@@ -765,9 +764,7 @@ namespace damanegar
             {
                 if (Sender1 == 8)//show date plus time
                 {
-                    // The pattern "hh:mm:tt" is a 12-hour clock with an AM/PM marker in place of
-                    // seconds.
-                    t1 = System.DateTime.Now.ToString("yyyy/MM/dd  hh:mm:tt");
+                    t1 = System.DateTime.Now.ToString("yyyy/MM/dd  HH:mm:ss");
                 }
                 if (Sender1 == 7)//date and time as setting fields
                 {

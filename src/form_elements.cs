@@ -49,7 +49,7 @@ namespace damanegar
             // Each row holds the ID, the time (the same index), the temperature rounded to 2
             // places, and a flag. The flag is 1 for a real sample and 0 for a 6453.5 marker that
             // sits between real samples.
-            for (ii = 0; ii < k; ii++)
+            for (ii = 0; ii <= k; ii++)
             {
                 if (temp_float[ii] != 6453.5)
                 {

@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
@@ -41,11 +42,105 @@ namespace damanegar.Tests
                 GraphPane pane = TestFiles.Find<ZedGraphControl>(form, "zgc").GraphPane;
                 Assert.Equal(5, pane.CurveList[0].Points.Count);
                 Assert.True(double.IsNaN(pane.CurveList[0].Points[1].Y));
+                Assert.True(double.IsNaN(pane.CurveList[0].Points[3].Y));
                 Assert.Contains("S/N : \"12ab34\"", pane.Title.Text);
                 Assert.Contains("Allowed Minimum : -10", pane.XAxis.Title.Text);
                 LineObj[] alarms = pane.GraphObjList.OfType<LineObj>().ToArray();
                 Assert.Equal(new[] { Color.Red, Color.Blue }, alarms.Select(line => line.Line.Color));
                 Assert.Equal(new[] { 30.0, -10.0 }, alarms.Select(line => line.Location.Y));
+            }
+        }
+
+        [Fact]
+        public void Limits_kept_as_signed_bytes_set_the_chart_scale_and_alarm_lines()
+        {
+            string folder = TestFiles.NewFolder(TestFiles.Setting());
+            byte[] bytes = TestFiles.Dsm(20.5, 21);
+            bytes[15] = 246;
+            bytes[16] = 0;
+            string path = Path.Combine(folder, "log.dsm");
+            File.WriteAllBytes(path, bytes);
+
+            using (datalogger form = new datalogger(path, 2))
+            {
+                GraphPane pane = TestFiles.Find<ZedGraphControl>(form, "zgc").GraphPane;
+                Assert.Equal(-12, pane.YAxis.Scale.Min);
+                Assert.Equal(-10.0, pane.GraphObjList.OfType<LineObj>().Last().Location.Y);
+            }
+        }
+
+        [Fact]
+        public void A_file_that_is_not_a_data_file_is_reported_and_the_window_stays()
+        {
+            string folder = TestFiles.NewFolder(TestFiles.Setting());
+            string path = Path.Combine(folder, "other.dsm");
+            File.WriteAllBytes(path, new byte[200]);
+
+            using (datalogger form = new datalogger("", 1))
+            using (MessageBoxAnswers boxes = new MessageBoxAnswers(DialogResult.OK))
+            {
+                form.Show();
+                form.file_opener(path, 1, 1);
+                Application.DoEvents();
+                Assert.Equal(new[] { "Please choose a file" }, boxes.Texts);
+                Assert.False(form.IsDisposed);
+                Assert.True(form.Visible);
+            }
+        }
+
+        [Fact]
+        public void Register_without_the_logger_saves_beside_the_program_only_when_confirmed()
+        {
+            string folder = TestFiles.NewFolder(TestFiles.Setting());
+            string setting = Path.Combine(folder, "setting.dss");
+
+            using (datalogger form = new datalogger("", 1))
+            {
+                form.Show();
+                Application.DoEvents();
+                TestFiles.Find<TabControl>(form, "tabControl1").SelectedIndex = 2;
+                Button register = TestFiles.Find<Button>(form, "btn_register");
+                TestFiles.Find<TextBox>(form, "txt_name").Text = "Cold9";
+
+                TestFiles.Find<TextBox>(form, "txt_calib").Text = "two";
+                using (MessageBoxAnswers boxes = new MessageBoxAnswers(DialogResult.OK))
+                {
+                    register.PerformClick();
+                    Assert.Equal(2, boxes.Texts.Count);
+                }
+                TestFiles.Find<TextBox>(form, "txt_calib").Text = "2.5";
+                using (new MessageBoxAnswers(DialogResult.OK, DialogResult.No))
+                    register.PerformClick();
+                Assert.Equal(TestFiles.Setting(), File.ReadAllText(setting));
+                Assert.Equal(1, Global_data.change_data);
+
+                using (MessageBoxAnswers boxes = new MessageBoxAnswers(DialogResult.OK, DialogResult.Yes, DialogResult.OK))
+                {
+                    register.PerformClick();
+                    Assert.Equal("Information saved in setting file", boxes.Texts.Last());
+                }
+                Assert.Contains("\"Name\": \"Cold9\"", File.ReadAllText(setting));
+                Assert.Contains("\"Calib\": 2.5", File.ReadAllText(setting));
+                Assert.Equal(2, Global_data.change_data);
+            }
+        }
+
+        [Fact]
+        public void A_setting_file_saved_through_the_save_dialog_replaces_the_chosen_file()
+        {
+            string folder = TestFiles.NewFolder(TestFiles.Setting());
+            string chosen = Path.Combine(folder, "chosen.dss");
+            File.WriteAllText(chosen, "old");
+
+            using (datalogger form = new datalogger("", 1))
+            using (new MessageBoxAnswers(DialogResult.Yes, DialogResult.OK))
+            {
+                form.Show();
+                // As when the logger was attached at the start; File > Save with the setting file
+                // format then hands the chosen path on.
+                Global_data.setting_hard = 0;
+                typeof(datalogger).GetMethod("setting_logger", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { chosen, 2 });
+                Assert.Contains("\"Name\": \"Freezer7\"", File.ReadAllText(chosen));
             }
         }
 

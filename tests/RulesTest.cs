@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using Xunit;
 
 namespace damanegar.Tests
@@ -72,6 +73,15 @@ namespace damanegar.Tests
             pair.Analyze();
             Assert.Equal(4, pair.Result.GeometricMean, 10);
             Assert.Equal(3.2, pair.Result.HarmonicMean, 10);
+
+            Descriptive single = new Descriptive(new double[] { 21.5 });
+            single.Analyze();
+            Assert.Equal(21.5, single.Result.Median);
+            Assert.Equal(21.5, single.Result.FirstQuartile);
+
+            Descriptive many = new Descriptive(Enumerable.Repeat(20.0, 400).ToArray());
+            many.Analyze();
+            Assert.Equal(20, many.Result.GeometricMean, 10);
         }
 
         [Fact]
@@ -94,6 +104,11 @@ namespace damanegar.Tests
             Assert.Equal("30", info[4]);
             Assert.Contains("Allowed Minimum : -56", info[6]);
             Assert.Contains("Allowed Maximum : 40", info[6]);
+
+            // A long log: more than 100000 readings.
+            for (int i = 0; i < 100001; i++)
+                table.Rows.Add(1, 1, 20f);
+            Assert.Equal("20", memo.chart_info(header, table)[1]);
         }
     }
 }

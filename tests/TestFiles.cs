@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -77,6 +80,34 @@ namespace damanegar.Tests
         public static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true)[0];
+        }
+    }
+
+    /// <summary>
+    /// Answers the message boxes that the code shows, in turn, as a user would, and keeps their
+    /// texts. Mono shows each as a modal form that keeps its text in msgbox_text.
+    /// </summary>
+    sealed class MessageBoxAnswers : IDisposable
+    {
+        readonly Timer timer = new Timer { Interval = 50 };
+        public readonly List<string> Texts = new List<string>();
+
+        public MessageBoxAnswers(params DialogResult[] answers)
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.Modal && form.DialogResult == DialogResult.None && form.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    Texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+                    box.DialogResult = answers[Math.Min(Texts.Count, answers.Length) - 1];
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
         }
     }
 }
