@@ -68,7 +68,7 @@ namespace damanegar
                 sf += s2array[count];
 
                 // The sum of logarithms (the product would overflow) and the reciprocal sum feed
-                // the geometric and harmonic means. Logarithms assume readings above zero.
+                // the geometric and harmonic means. Both assume readings above zero.
                 mult += Math.Log(data[count]);
                 div += 1 / data[count];
             }
