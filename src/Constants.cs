@@ -302,7 +302,7 @@ namespace damanegar
         /// <summary>
         /// Device name text used across the interface.
         /// </summary>
-        public const string cc = "DAMANEGAR";
+        public const string DEVICE_NAME = "DAMANEGAR";
         public const string ENGLISH_LABEL_SOLAR = @"Solar";
         public const string ENGLISH_LABEL_GREGORIAN = @"Gregorian";
         public const string ENGLISH_LABEL_ENGLISH = @"English";
