@@ -8,11 +8,11 @@ namespace damanegar
     /// </summary>
     public class PassInfoEventArgs : System.EventArgs
     {
-        public int cPass2;
+        public int cPass;
         readonly int tPass;
         public PassInfoEventArgs(int currentPass, int totalPasses)
         {
-            this.cPass2 = currentPass;
+            this.cPass = currentPass;
             this.tPass = totalPasses;
         }
 
@@ -20,7 +20,7 @@ namespace damanegar
         {
             get
             {
-                return cPass2;
+                return cPass;
             }
         }
 
