@@ -274,18 +274,18 @@ namespace damanegar
         }
         public int[] header_extractor(byte[] input)
         {
-            byte[] header_time_int = new byte[4];
-            byte[] header_min_int = new byte[4];
-            byte[] header_max_int = new byte[4];
+            byte[] header_start_time = new byte[4];
+            byte[] header_period = new byte[4];
+            byte[] header_stop_time = new byte[4];
             byte[] header_minimum = new byte[2];
             byte[] header_maximum = new byte[2];
-            byte[] header_speed = new byte[4];
-            byte[] header_AlarmTemp = new byte[4];
-            byte[] header_ConTemp = new byte[4];
+            byte[] header_serial = new byte[4];
+            byte[] header_start_voltage = new byte[4];
+            byte[] header_stop_voltage = new byte[4];
             byte[] temp_information = new byte[100];
             int[] header_information = new int[11];
-            int temp1;
-            int temp2;
+            int allowed_min;
+            int allowed_max;
             // Only the first 100 bytes are copied. The input must hold at least 100 bytes or the
             // loop throws IndexOutOfRangeException.
             for (int i = 0; i < 100; i++)
@@ -294,53 +294,54 @@ namespace damanegar
             }
             header_information[0] = temp_information[0];
             header_information[1] = temp_information[1];
-            for (int i = 2; i < 6; i++)//start time
+            for (int i = Constants.FILE_CONFIG_TIME_START_ADDRESS_START; i < Constants.FILE_CONFIG_TIME_START_ADDRESS_STOP; i++)
             {
-                header_time_int[i - 2] = temp_information[i];
+                header_start_time[i - Constants.FILE_CONFIG_TIME_START_ADDRESS_START] = temp_information[i];
             }
             // The time shift is a single byte kept as-is (0..255). It is not combined with other
             // bytes.
             header_information[2] = temp_information[6];//time shift
-            for (int i = 7; i < 11; i++)//period
+            for (int i = Constants.FILE_CONFIG_TIME_PERIOD_ADDRESS_START; i < Constants.FILE_CONFIG_TIME_PERIOD_ADDRESS_STOP; i++)
             {
-                header_min_int[i - 7] = temp_information[i];
+                header_period[i - Constants.FILE_CONFIG_TIME_PERIOD_ADDRESS_START] = temp_information[i];
             }
-            for (int i = 11; i < 15; i++)//max
+            for (int i = Constants.FILE_CONFIG_TIME_STOP_ADDRESS_START; i < Constants.FILE_CONFIG_TIME_STOP_ADDRESS_STOP; i++)
             {
-                header_max_int[i - 11] = temp_information[i];
+                header_stop_time[i - Constants.FILE_CONFIG_TIME_STOP_ADDRESS_START] = temp_information[i];
             }
-            for (int i = 15; i < 17; i++)//allowed minimum
+            for (int i = Constants.FILE_CONFIG_TIME_MIN_ADDRESS_START; i < Constants.FILE_CONFIG_TIME_MIN_ADDRESS_STOP; i++)
             {
-                header_minimum[i - 15] = temp_information[i];
+                header_minimum[i - Constants.FILE_CONFIG_TIME_MIN_ADDRESS_START] = temp_information[i];
             }
-            for (int i = 17; i < 19; i++)//allowed maximum
+            for (int i = Constants.FILE_CONFIG_TIME_MAX_ADDRESS_START; i < Constants.FILE_CONFIG_TIME_MAX_ADDRESS_STOP; i++)
             {
-                header_maximum[i - 17] = temp_information[i];
+                header_maximum[i - Constants.FILE_CONFIG_TIME_MAX_ADDRESS_START] = temp_information[i];
             }
-            for (int i = 19; i < 23; i++)//speed
+            for (int i = Constants.FILE_CONFIG_TIME_SERIAL_ADDRESS_START; i < Constants.FILE_CONFIG_TIME_SERIAL_ADDRESS_STOP; i++)
             {
-                header_speed[i - 19] = temp_information[i];
+                header_serial[i - Constants.FILE_CONFIG_TIME_SERIAL_ADDRESS_START] = temp_information[i];
             }
-            // Byte 23 is skipped. The alarm field starts at offset 24, not directly after speed.
-            for (int i = 24; i < 28; i++)//alarm temp
+            // Byte 23, the buzzer flag, is skipped. The start voltage starts at offset 24, not
+            // directly after the serial number.
+            for (int i = Constants.FILE_CONFIG_TIME_START_VOLTAGE_ADDRESS_START; i < Constants.FILE_CONFIG_TIME_START_VOLTAGE_ADDRESS_STOP; i++)
             {
-                header_AlarmTemp[i - 24] = temp_information[i];
+                header_start_voltage[i - Constants.FILE_CONFIG_TIME_START_VOLTAGE_ADDRESS_START] = temp_information[i];
             }
-            for (int i = 28; i < 32; i++)//conduction temp
+            for (int i = Constants.FILE_CONFIG_TIME_STOP_VOLTAGE_ADDRESS_START; i < Constants.FILE_CONFIG_TIME_STOP_VOLTAGE_ADDRESS_STOP; i++)
             {
-                header_ConTemp[i - 28] = temp_information[i];
+                header_stop_voltage[i - Constants.FILE_CONFIG_TIME_STOP_VOLTAGE_ADDRESS_START] = temp_information[i];
             }
-            header_information[3] = header_min_int[0] + header_min_int[1] * 256 + header_min_int[2] * 65536 + header_min_int[3] * 16777216;//period
+            header_information[Constants.FILE_PERIOD] = header_period[0] + header_period[1] * Constants.BYTE_TWO + header_period[2] * Constants.BYTE_THREE + header_period[3] * Constants.BYTE_FOUR;
             // Little-endian unsigned 32-bit value: byte 0 is least significant. Example: bytes
             // 10,1,0,0 give 10 + 1*256 = 266. A top byte of 128 or more overflows int and comes
             // out negative.
-            header_information[4] = header_time_int[0] + header_time_int[1] * 256 + header_time_int[2] * 65536 + header_time_int[3] * 16777216;//time
-            header_information[5] = header_max_int[0] + header_max_int[1] * 256 + header_max_int[2] * 65536 + header_max_int[3] * 16777216;//max
+            header_information[Constants.FILE_START_TIME] = header_start_time[0] + header_start_time[1] * Constants.BYTE_TWO + header_start_time[2] * Constants.BYTE_THREE + header_start_time[3] * Constants.BYTE_FOUR;
+            header_information[Constants.FILE_STOP_TIME] = header_stop_time[0] + header_stop_time[1] * Constants.BYTE_TWO + header_stop_time[2] * Constants.BYTE_THREE + header_stop_time[3] * Constants.BYTE_FOUR;
 
             // Other code reads these globals, so every header parse overwrites the start time and
             // period shared across the app.
-            Global_data.start_time = header_information[4];//start time
-            Global_data.data_period = header_information[3];
+            Global_data.start_time = header_information[Constants.FILE_START_TIME];
+            Global_data.data_period = header_information[Constants.FILE_PERIOD];
 
 
 
@@ -348,17 +349,17 @@ namespace damanegar
             // treated as negative by subtracting 65536, so bytes 0xF6,0xFF give 65526 - 65536 =
             // -10. Values from 32001 to 32767 are also made negative, which differs from plain
             // two's complement.
-            temp1 = header_minimum[0] + header_minimum[1] * 256;//allowed minimum
-            if (temp1 > 32000)
-                temp1 = temp1 - 65536;
-            header_information[6] = temp1;
-            temp2 = header_maximum[0] + header_maximum[1] * 256;//allowed maximum
-            if (temp2 > 32000)
-                temp2 = temp2 - 65536;
-            header_information[7] = temp2;
-            header_information[8] = header_speed[0] + header_speed[1] * 256 + header_speed[2] * 65536 + header_speed[3] * 16777216;//speed
-            header_information[9] = header_AlarmTemp[0] + header_AlarmTemp[1] * 256 + header_AlarmTemp[2] * 65536 + header_AlarmTemp[3] * 16777216;//alaram temp
-            header_information[10] = header_ConTemp[0] + header_ConTemp[1] * 256 + header_ConTemp[2] * 65536 + header_ConTemp[3] * 16777216;//conduction temp
+            allowed_min = header_minimum[0] + header_minimum[1] * Constants.BYTE_TWO;
+            if (allowed_min > 32000)
+                allowed_min = allowed_min - 65536;
+            header_information[Constants.FILE_ALLOWED_MIN] = allowed_min;
+            allowed_max = header_maximum[0] + header_maximum[1] * Constants.BYTE_TWO;
+            if (allowed_max > 32000)
+                allowed_max = allowed_max - 65536;
+            header_information[Constants.FILE_ALLOWED_MAX] = allowed_max;
+            header_information[Constants.FILE_SERIAL] = header_serial[0] + header_serial[1] * Constants.BYTE_TWO + header_serial[2] * Constants.BYTE_THREE + header_serial[3] * Constants.BYTE_FOUR;
+            header_information[Constants.START_VOL] = header_start_voltage[0] + header_start_voltage[1] * Constants.BYTE_TWO + header_start_voltage[2] * Constants.BYTE_THREE + header_start_voltage[3] * Constants.BYTE_FOUR;
+            header_information[Constants.STOP_VOL] = header_stop_voltage[0] + header_stop_voltage[1] * Constants.BYTE_TWO + header_stop_voltage[2] * Constants.BYTE_THREE + header_stop_voltage[3] * Constants.BYTE_FOUR;
 
 
             return header_information;
