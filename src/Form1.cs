@@ -171,7 +171,7 @@ namespace damanegar
             {
                 int[] data_setting = new int[11];
                 data_setting = memo.header_extractor(setting);
-                elements.combobox_task(RBC_language, CB1_period, CB1_alarm, data_setting[3]);
+                elements.combobox_task(RBC_language, CB1_period, CB1_alarm, data_setting[Constants.FILE_PERIOD]);
                 TX_time.Text = memo.get_time_date_from_PC(8);
                 datatable.Clear();
                 int tempo = 100;
@@ -212,8 +212,8 @@ namespace damanegar
                 }
                 datatable.AcceptChanges();
 
-                chart_task(RBC_time_pattern,RBC_calendar,RBC_language,data_setting[3],data_setting[4],data_setting[6],data_setting[7],data_setting[8], data_setting, txt_name.Text, datatable);
-                Menu_textbox_manager(RBC_calendar,RBC_time_pattern,RBC_language,data_setting[3],data_setting[4], data_setting[5]);
+                chart_task(RBC_time_pattern,RBC_calendar,RBC_language,data_setting[Constants.FILE_PERIOD],data_setting[Constants.FILE_START_TIME],data_setting[Constants.FILE_ALLOWED_MIN],data_setting[Constants.FILE_ALLOWED_MAX],data_setting[Constants.FILE_SERIAL], data_setting, txt_name.Text, datatable);
+                Menu_textbox_manager(RBC_calendar,RBC_time_pattern,RBC_language,data_setting[Constants.FILE_PERIOD],data_setting[Constants.FILE_START_TIME], data_setting[Constants.FILE_STOP_TIME]);
                 
                 elements.datagridview_task(dataGridView1);
 
@@ -268,14 +268,14 @@ namespace damanegar
 
                         // Elapsed mode shows the sample index times the period taken from header
                         // slot 3.
-                        datagridview_elements[1] = memo.elapsed_time((time_int)*data_setting[3], RBC_language);
+                        datagridview_elements[1] = memo.elapsed_time(time_int * data_setting[Constants.FILE_PERIOD], RBC_language);
                     }
                     else if (RBC_time_pattern == 5)
                     {
                         // Calendar mode adds the start time from header slot 4 to the same offset.
                         // Element 1 of real_time is the table/textbox form, while the chart uses
                         // element 0.
-                        datagridview_elements[1] = memo.real_time(RBC_calendar, (time_int) * data_setting[3] + data_setting[4])[1];
+                        datagridview_elements[1] = memo.real_time(RBC_calendar, time_int * data_setting[Constants.FILE_PERIOD] + data_setting[Constants.FILE_START_TIME])[1];
                     }
 
                     dataGridView1.Rows.Add(datagridview_elements);
@@ -300,10 +300,10 @@ namespace damanegar
 
                 // A value of -1 in header slot 9 means no voltage was recorded, and then both
                 // voltage labels say unavailable.
-                if (data_setting[9] != -1)
+                if (data_setting[Constants.START_VOL] != -1)
                 {
-                    label_StartVol.Text = "Start Volt: " + data_setting[9].ToString() + " mv";
-                    label_StopVol.Text = "Stop Volt: " + data_setting[10].ToString() + " mv";
+                    label_StartVol.Text = "Start Volt: " + data_setting[Constants.START_VOL].ToString() + " mv";
+                    label_StopVol.Text = "Stop Volt: " + data_setting[Constants.STOP_VOL].ToString() + " mv";
                 }
                 else
                 {

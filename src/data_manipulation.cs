@@ -254,10 +254,10 @@ namespace damanegar
             // The header has already sign-extended the limits at 32000. This second fold at 128
             // also turns a stored value such as 200 into -56. It treats the limit as one signed
             // byte.
-            var allowed_min = input[6];
+            var allowed_min = input[Constants.FILE_ALLOWED_MIN];
             if (allowed_min > 128)
                 allowed_min -= 256;
-            var allowed_max = input[7];
+            var allowed_max = input[Constants.FILE_ALLOWED_MAX];
             if (allowed_max > 128)
                 allowed_max -= 256;
 

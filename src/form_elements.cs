@@ -703,14 +703,14 @@ namespace damanegar
         public void overall_task(Button btn_register, CheckBox checkbox_time, ComboBox CB1_period, ComboBox CB1_alarm, TabPage tabPage_chart, TabPage tabPage_setting, TabPage tabPage_table, NumericUpDown num_ud_min, NumericUpDown num_ud_max, TextBox txt_name, TextBox txt_start_sampling, TextBox txt_stop_sampling, TextBox txt_period, TextBox TX_time, TextBox txt_calib, RadioButton radioButton_elapsed, RadioButton radioButton_realtime, RadioButton radioButton_solar, RadioButton radioButton_gregorian, RadioButton radioButton_english, RadioButton radioButton_persian, GroupBox groupbox_time, GroupBox groupBox_Voltage, GroupBox groupBox_calendar, GroupBox groupBox_dev_para, GroupBox groupBox_language, GroupBox groupBox_time_pattern, Label label_sampling_setting, Label label_start_sampling, Label label_stop_sampling, Label label_dev_name, Label label_calib, Label label_alarm, Label label_time_now, Label label_min, Label label_period, Label label_max, DataGridView dataGridView1)
         {
             // Only slot 3 is used, to carry the saved period index into combobox_task.
-            int[] Section = new int[11];
+            int[] data_setting = new int[11];
 
-            Section[3] = radiobutton_task(radioButton_elapsed, radioButton_realtime, radioButton_solar, radioButton_gregorian, radioButton_english, radioButton_persian)[1];
+            data_setting[Constants.FILE_PERIOD] = radiobutton_task(radioButton_elapsed, radioButton_realtime, radioButton_solar, radioButton_gregorian, radioButton_english, radioButton_persian)[1];
 
             button_task(Global_data.Language_index, btn_register);
             checkbox_task(Global_data.Language_index, checkbox_time);
             tabpage_task(Global_data.Language_index, tabPage_chart, tabPage_setting, tabPage_table);
-            combobox_task(Global_data.Language_index, CB1_period, CB1_alarm, Section[3]);
+            combobox_task(Global_data.Language_index, CB1_period, CB1_alarm, data_setting[Constants.FILE_PERIOD]);
             num_up_down_task(Global_data.Language_index, num_ud_min, num_ud_max);
             textbox_task(Global_data.Language_index, txt_name, txt_start_sampling, txt_stop_sampling, txt_period, TX_time, txt_calib);
             groupbox_task(Global_data.Language_index, groupbox_time, groupBox_calendar, groupBox_dev_para, groupBox_language, groupBox_time_pattern, groupBox_Voltage);
