@@ -40,7 +40,7 @@ namespace damanegar
 
             // The settings file next to the program is parsed first. If parsing sets terminate,
             // the form closes and the controls are not configured.
-            memo.setting_structure(memo.setting_parser(memo.setting_string("setting.dss"), "setting.dss"), 1);
+            memo.setting_structure(memo.setting_parser(memo.setting_string("setting.dss"), "setting.dss"), Constants.ENGLISH);
             if (Global_data.terminate == 1)
             {
                 
@@ -234,11 +234,11 @@ namespace damanegar
                     // can only be applied once the grid row exists.
                     if (temp_float == 6453.5 || temp_float == -100)
                     {
-                        if (RBC_language == 1)
+                        if (RBC_language == Constants.ENGLISH)
                         {
                             datagridview_elements[2] = " ";
                         }
-                        else if (RBC_language == 2)
+                        else if (RBC_language == Constants.PERSIAN)
                         {
                             datagridview_elements[2] = " ";
                         }
@@ -246,11 +246,11 @@ namespace damanegar
                     }
                     else if (temp_float == 6427.8f)
                     {
-                        if (RBC_language == 1)
+                        if (RBC_language == Constants.ENGLISH)
                         {
                             datagridview_elements[2] = "D.C";
                         }
-                        else if (RBC_language == 2)
+                        else if (RBC_language == Constants.PERSIAN)
                         {
                             datagridview_elements[2] = "D.C";
                         }
@@ -263,14 +263,14 @@ namespace damanegar
                     time_int = (int)row["TIME"];
                     ID = (int)row["ID"];
                     datagridview_elements[0] = ID.ToString();
-                    if (RBC_time_pattern == 6)
+                    if (RBC_time_pattern == Constants.ELAPSED)
                     {
 
                         // Elapsed mode shows the sample index times the period taken from header
                         // slot 3.
                         datagridview_elements[1] = memo.elapsed_time(time_int * data_setting[Constants.FILE_PERIOD], RBC_language);
                     }
-                    else if (RBC_time_pattern == 5)
+                    else if (RBC_time_pattern == Constants.REAL)
                     {
                         // Calendar mode adds the start time from header slot 4 to the same offset.
                         // Element 1 of real_time is the table/textbox form, while the chart uses
@@ -315,12 +315,12 @@ namespace damanegar
             {
                 //printer permission disallowed
                 Global_data.print_allower = 0;
-                if (RBC_language == 1)
+                if (RBC_language == Constants.ENGLISH)
                 {
 
                     MessageBox.Show("Please choose a file", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
-                else if (RBC_language == 2)
+                else if (RBC_language == Constants.PERSIAN)
                 {
                     MessageBox.Show("لطفا یک فایل انتخاب کنید", "هشدار", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
@@ -403,17 +403,17 @@ namespace damanegar
                 num = (float)row["TEMP"];
                 num = Math.Round(num, 2);
 
-                if (RBC_time_pattern == 6)
+                if (RBC_time_pattern == Constants.ELAPSED)
                 {
                     timein[cnt] = memo.elapsed_time(temp * chart_period, RBC_language);
                 }
-                else if (RBC_time_pattern == 5)
+                else if (RBC_time_pattern == Constants.REAL)
                 {
-                    if (RBC_calendar == 3)
+                    if (RBC_calendar == Constants.SOLAR)
                     {
                         timein[cnt] = memo.real_time(RBC_calendar, temp * chart_period + start_time)[0];
                     }
-                    else if (RBC_calendar == 4)
+                    else if (RBC_calendar == Constants.GREGORIAN)
                     {
                         timein[cnt] = memo.real_time(RBC_calendar, temp * chart_period + start_time)[0];
                     }
@@ -465,14 +465,14 @@ namespace damanegar
 
             // Add a tooltip for the points
             PointPair pt = new PointPair();
-            if (RBC_language == 1)
+            if (RBC_language == Constants.ENGLISH)
             {
                 pt.Tag = "This is a custom tooltip";
                 zgc.GraphPane.YAxis.Title.Text = "TEMPERATURE";
                 zgc.GraphPane.XAxis.Title.Text = "Time" + chart_info[6];
 
             }
-            else if (RBC_language == 2)
+            else if (RBC_language == Constants.PERSIAN)
             {
                 pt.Tag = "این یک نمودار نما است";
                 zgc.GraphPane.YAxis.Title.Text = "TEMPERATURE";
@@ -737,7 +737,7 @@ namespace damanegar
             damanegar.data_manipulation memo = new damanegar.data_manipulation();
             txt_period.Text = memo.period_determiner(text_box_period,RBC_language);
 
-            if (RBC_time_pattern == 5)
+            if (RBC_time_pattern == Constants.REAL)
             {
                 txt_start_sampling.Text = memo.real_time(RBC_calendar, start_time)[1];
                 if (stop_time != 0)
@@ -746,17 +746,17 @@ namespace damanegar
                 }
                 else
                 {
-                    if (RBC_language == 1)
+                    if (RBC_language == Constants.ENGLISH)
                     {
                         txt_stop_sampling.Text = "Please choose a file";
                     }
-                    else if (RBC_language == 2)
+                    else if (RBC_language == Constants.PERSIAN)
                     {
                         txt_stop_sampling.Text = "لطفا یک فایل انتخاب کنید";
                     }
                 }
             }
-            else if (RBC_time_pattern == 6)
+            else if (RBC_time_pattern == Constants.ELAPSED)
             {
                 txt_start_sampling.Text = memo.real_time(RBC_calendar, start_time)[1];
                 if (stop_time != 0)
@@ -766,11 +766,11 @@ namespace damanegar
                 }
                 else
                 {
-                    if (RBC_language == 1)
+                    if (RBC_language == Constants.ENGLISH)
                     {
                         txt_stop_sampling.Text = "Please choose a file";
                     }
-                    else if (RBC_language == 2)
+                    else if (RBC_language == Constants.PERSIAN)
                     {
                         txt_stop_sampling.Text = "لطفا یک فایل انتخاب کنید";
                     }
@@ -871,21 +871,21 @@ namespace damanegar
         private void radioButton_english_CheckedChanged(object sender, EventArgs e)
         {
             Global_data.Language = "English";
-            Global_data.Language_index = 1;
+            Global_data.Language_index = Constants.ENGLISH;
             Global_data.change_data = 1;
         }
 
         private void radioButton_gregorian_CheckedChanged(object sender, EventArgs e)
         {
             Global_data.Calendar = "Gregorian";
-            Global_data.Calendar_index = 4;
+            Global_data.Calendar_index = Constants.GREGORIAN;
             Global_data.change_data = 1;
         }
 
         private void radioButton_elapsed_CheckedChanged(object sender, EventArgs e)
         {
             Global_data.Time_Pattern = "Elapsed";
-            Global_data.Time_Pattern_index = 6;
+            Global_data.Time_Pattern_index = Constants.ELAPSED;
             Global_data.change_data = 1;
         }
 
@@ -969,21 +969,21 @@ namespace damanegar
         private void radioButton_realtime_CheckedChanged(object sender, EventArgs e)
         {
             Global_data.Time_Pattern = "Real";
-            Global_data.Time_Pattern_index = 5;
+            Global_data.Time_Pattern_index = Constants.REAL;
             Global_data.change_data = 1;
         }
 
         private void radioButton_persian_CheckedChanged(object sender, EventArgs e)
         {
             Global_data.Language = "Persian";
-            Global_data.Language_index = 2;
+            Global_data.Language_index = Constants.PERSIAN;
             Global_data.change_data = 1;
         }
 
         private void radioButton_solar_CheckedChanged(object sender, EventArgs e)
         {
             Global_data.Calendar = "Solar";
-            Global_data.Calendar_index = 3;
+            Global_data.Calendar_index = Constants.SOLAR;
             Global_data.change_data = 1;
         }
 

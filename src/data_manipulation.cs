@@ -100,29 +100,29 @@ namespace damanegar
             // Any language text other than "English" falls back to index 2. Unknown calendar text
             // falls back to 3, and unknown time pattern text to 5.
             if (Global_data.Language == "English")
-                Global_data.Language_index = 1;
+                Global_data.Language_index = Constants.ENGLISH;
             else if (Global_data.Language == "Persian")
-                Global_data.Language_index = 2;
+                Global_data.Language_index = Constants.PERSIAN;
             else 
-                Global_data.Language_index = 2;
+                Global_data.Language_index = Constants.PERSIAN;
             check++;
             output.Calendar = input.Calendar;
             Global_data.Calendar = output.Calendar;
             if (Global_data.Calendar == "Gregorian")
-                Global_data.Calendar_index = 4;
+                Global_data.Calendar_index = Constants.GREGORIAN;
             else if (Global_data.Calendar == "Solar")
-                Global_data.Calendar_index = 3;
+                Global_data.Calendar_index = Constants.SOLAR;
             else 
-                Global_data.Calendar_index = 3;
+                Global_data.Calendar_index = Constants.SOLAR;
             check++;
             output.Time_Pattern = input.Time_Pattern;
             Global_data.Time_Pattern = output.Time_Pattern;
             if (Global_data.Time_Pattern == "Real")
-                Global_data.Time_Pattern_index = 5;
+                Global_data.Time_Pattern_index = Constants.REAL;
             else if (Global_data.Time_Pattern == "Elapsed")
-                Global_data.Time_Pattern_index = 6;
+                Global_data.Time_Pattern_index = Constants.ELAPSED;
             else 
-                Global_data.Time_Pattern_index = 5;
+                Global_data.Time_Pattern_index = Constants.REAL;
             check++;
             output.Reg_check = input.Reg_check;
             Global_data.registry_checker = output.Reg_check;
@@ -132,7 +132,7 @@ namespace damanegar
             // setting.dss in the working directory. Only the message icon differs.
             if (check != 11 && Global_data.setting_hard == 0)
             {
-                if (language == 1)
+                if (language == Constants.ENGLISH)
                     MessageBox.Show("setting file is not valid or not found " + "\r\n" + "Application creates a setting file automatically", "Alarm", MessageBoxButtons.OK, MessageBoxIcon.Warning) ;
                 else
                     MessageBox.Show("فایل تنظیمات معتبر نیست یا پیدا نمی شود " + "\r\n" + "برنامه به طور خودکار یک فایل تنظیمات ایجاد می کند", "هشدار", MessageBoxButtons.OK, MessageBoxIcon.Warning) ;
@@ -150,16 +150,16 @@ namespace damanegar
                 string phase4 = "  \"Change\":" + Global_data.Change + "," + "\r\n" + "  \"Min\": 0," + "\r\n" + "  \"Max\": 10," + "\r\n" + "  \"Language\": \"Persian\"," + "\r\n" + "  \"Calendar\": \"Solar\"," + "\r\n" + "  \"Time Pattern\": \"Real\"," + "\r\n" + "  \"Registry checker\": \"Checked\"" + "\r\n" + "}";
                 Global_data.BuzAct = 1;
                 Global_data.Calendar = "Solar";
-                Global_data.Calendar_index = 3;
+                Global_data.Calendar_index = Constants.SOLAR;
                 Global_data.Calib = 0;
                 Global_data.Language = "Persian";
-                Global_data.Language_index = 2;
+                Global_data.Language_index = Constants.PERSIAN;
                 Global_data.Max = 10;
                 Global_data.Min = 0;
                 Global_data.name = "Device1";
                 Global_data.Period = 6;
                 Global_data.Time_Pattern = "Real";
-                Global_data.Time_Pattern_index = 5;
+                Global_data.Time_Pattern_index = Constants.REAL;
 
                 // The file is created and closed first. StreamWriter then truncates and writes it
                 // again.
@@ -175,7 +175,7 @@ namespace damanegar
             }
             if (check != 11 && Global_data.setting_hard == 1)
             {
-                if (language == 1)
+                if (language == Constants.ENGLISH)
                     MessageBox.Show("setting file is not valid or not found " + "\r\n" + "Application creates a setting file automatically", "Alarm", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 else
                     MessageBox.Show("فایل تنظیمات معتبر نیست یا پیدا نمی شود " + "\r\n" + "برنامه به طور خودکار یک فایل تنظیمات ایجاد می کند", "هشدار", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -189,16 +189,16 @@ namespace damanegar
                 string phase4 = "  \"Change\":" + Global_data.Change + "," + "\r\n" + "  \"Min\": 0," + "\r\n" + "  \"Max\": 10," + "\r\n" + "  \"Language\": \"Persian\"," + "\r\n" + "  \"Calendar\": \"Solar\"," + "\r\n" + "  \"Time Pattern\": \"Real\"," + "\r\n" + "  \"Registry checker\": \"Checked\"" + "\r\n" + "}";
                 Global_data.BuzAct = 1;
                 Global_data.Calendar = "Solar";
-                Global_data.Calendar_index = 3;
+                Global_data.Calendar_index = Constants.SOLAR;
                 Global_data.Calib = 0;
                 Global_data.Language = "Persian";
-                Global_data.Language_index = 2;
+                Global_data.Language_index = Constants.PERSIAN;
                 Global_data.Max = 10;
                 Global_data.Min = 0;
                 Global_data.name = "Device1";
                 Global_data.Period = 6;
                 Global_data.Time_Pattern = "Real";
-                Global_data.Time_Pattern_index = 5;
+                Global_data.Time_Pattern_index = Constants.REAL;
 
 
             // The settings file is created (and disposed) when it does not exist. StreamWriter
@@ -386,7 +386,7 @@ namespace damanegar
             string output = "unknown";
             // Only the fifteen listed periods in seconds are named. Any other value, or a language
             // other than 1 or 2, returns "unknown".
-            if (language == 2)
+            if (language == Constants.PERSIAN)
             {
                 switch (value)
                 {
@@ -438,7 +438,7 @@ namespace damanegar
 
                 }
             }
-            else if (language == 1)
+            else if (language == Constants.ENGLISH)
             
             {
                 switch (value)
@@ -510,14 +510,14 @@ namespace damanegar
                 string mess3 = "";
                 // If the language index is neither 1 nor 2, the success box is blank and failures
                 // show no message.
-                if (Global_data.Language_index == 2)
+                if (Global_data.Language_index == Constants.PERSIAN)
                 {
                     mess0 = "فایل گزارش با فرمت";
                     mess1 = "اکسل ";
                     mess2 = "  ایجاد شد  ";
                     mess3 = "اطلاعات";
                 }
-                else if (Global_data.Language_index == 1)
+                else if (Global_data.Language_index == Constants.ENGLISH)
                 {
                     mess0 = "Excel File has ";
                     mess1 = "been ";
@@ -528,9 +528,9 @@ namespace damanegar
             }
             catch (Exception ex)
             {
-                if (Global_data.Language_index == 2)
+                if (Global_data.Language_index == Constants.PERSIAN)
                     MessageBox.Show(" آیا نرم افزار اکسل روی سیستم شما نصب است یا نه؟ " + ex.ToString(), "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                else if (Global_data.Language_index == 1)
+                else if (Global_data.Language_index == Constants.ENGLISH)
                     MessageBox.Show("is EXCEL installed on your PC or not?" + ex.ToString(), "error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -574,7 +574,7 @@ namespace damanegar
             string[] output = new string[2];
 
 
-            if (calendar == 3)
+            if (calendar == Constants.SOLAR)
             {
                 // The "##" format prints nothing for zero. Year, month and day are never 0 here
                 // for non-negative input, so they are never blank. Negative Time_Var gives
@@ -582,7 +582,7 @@ namespace damanegar
                 output[0] = year.ToString("##") + "/" + month.ToString("##") + "/" + day.ToString("##") + "\r\n" + (hour).ToString("00") + ":" + (min).ToString("00") + ":" + (dsec).ToString("00");
                 output[1] = year.ToString("##") + "/" + month.ToString("##") + "/" + day.ToString("##") + "    " + (hour).ToString("00") + ":" + (min).ToString("00") + ":" + (dsec).ToString("00");
             }
-            else if (calendar == 4)
+            else if (calendar == Constants.GREGORIAN)
             {
                 // 21 March 2013 is taken as day 0 in the Gregorian branch, matching the 1392
                 // origin of the Solar branch. The first string leaves out seconds, the second
@@ -599,13 +599,13 @@ namespace damanegar
             // A negative count gives negative Days, Hours and Minutes in the text.
             TimeSpan time = TimeSpan.FromSeconds(Time_Var);
             string output = "";
-            if (language == 2)
+            if (language == Constants.PERSIAN)
             {
                 // Both language branches produce the same English text. Any other language value
                 // returns an empty string.
                 output = string.Format("day {0}  hour {1} minute {2}", time.Days, time.Hours, time.Minutes);
             }
-            else if (language == 1)
+            else if (language == Constants.ENGLISH)
             {
                 output = string.Format("day {0}  hour {1} minute {2}", time.Days, time.Hours, time.Minutes);
             }
@@ -750,7 +750,7 @@ namespace damanegar
             PersianCalendar persiancalendar1 = new PersianCalendar();
             DateTime mydate = DateTime.Now;
             string t1 = ""; 
-            if (Global_data.Calendar_index == 3)
+            if (Global_data.Calendar_index == Constants.SOLAR)
             {
                 if (Sender1 == 8)//show date plus time
                 {
@@ -761,7 +761,7 @@ namespace damanegar
                     t1 = "  \"Year\":" + persiancalendar1.GetYear(mydate).ToString() + "," + "\r\n" + "  \"Month\":" + persiancalendar1.GetMonth(mydate).ToString() + "," + "\r\n" + "  \"Day\":" + persiancalendar1.GetDayOfMonth(mydate).ToString() + "," + "\r\n" + "  \"Hour\":" + persiancalendar1.GetHour(mydate).ToString() + "," + "\r\n" + "  \"Minute\":" + persiancalendar1.GetMinute(mydate).ToString() + "," + "\r\n" + "  \"Sec\":" + persiancalendar1.GetSecond(mydate).ToString() + "," + "\r\n";
                 }
             }
-            else if (Global_data.Calendar_index == 4)
+            else if (Global_data.Calendar_index == Constants.GREGORIAN)
             {
                 if (Sender1 == 8)//show date plus time
                 {

@@ -73,7 +73,7 @@ namespace damanegar
         {
             checkbox1.Checked = Global_data.Change == 1;
             // Persian needs a larger font and a position further right than English.
-            if (language == 2)
+            if (language == Constants.PERSIAN)
             {
                 checkbox1.Text = "تغییر زمان";
                 checkbox1.Location = new Point(450, 220);
@@ -82,7 +82,7 @@ namespace damanegar
                                  14.0f, FontStyle.Regular,
                                  GraphicsUnit.Point, ((byte)(0)));
             }
-            else if (language == 1)
+            else if (language == Constants.ENGLISH)
             {
                 checkbox1.Text = "Time Change";
                 checkbox1.Location = new Point(399, 220);
@@ -128,7 +128,7 @@ namespace damanegar
         {
             // Persian labels are placed at the right-hand side of each panel, and English labels
             // at the left.
-            if (language == 2)
+            if (language == Constants.PERSIAN)
             {
                 label_sampling_setting.Text = "دوره نمونه برداری";
                 label_dev_name.Text = "نام دستگاه";
@@ -165,7 +165,7 @@ namespace damanegar
 
 
             }
-            else if (language == 1)
+            else if (language == Constants.ENGLISH)
             {
                 label_sampling_setting.Text = "period";
                 label_dev_name.Text = "Device Name";
@@ -206,7 +206,7 @@ namespace damanegar
         }
         public void groupbox_task(int language, GroupBox groupbox_time, GroupBox groupBox_calendar, GroupBox groupBox_dev_para, GroupBox groupBox_language, GroupBox groupBox_time_pattern, GroupBox groupBox_Voltage1)
         {
-            if (language == 2)
+            if (language == Constants.PERSIAN)
             {
                 groupBox_time_pattern.Text = "زمان";
                 groupbox_time.Text = "زمان";
@@ -215,7 +215,7 @@ namespace damanegar
                 groupBox_language.Text = "زبان";
                 groupBox_dev_para.Text = "پارامتر های دستگاه";
             }
-            else if (language == 1)
+            else if (language == Constants.ENGLISH)
             {
                 groupbox_time.Text = "Time";
                 groupBox_calendar.Text = "Calender";
@@ -239,17 +239,17 @@ namespace damanegar
             //
             if (Global_data.Language == "Persian")
             {
-                language_array[0] = 2;
+                language_array[0] = Constants.PERSIAN;
                 radioButton_english.Checked = false;
                 radioButton_persian.Checked = true;
-                Global_data.Language_index = 2;
+                Global_data.Language_index = Constants.PERSIAN;
             }
             else if (Global_data.Language == "English")
             {
-                language_array[0] = 1;
+                language_array[0] = Constants.ENGLISH;
                 radioButton_english.Checked = true;
                 radioButton_persian.Checked = false;
-                Global_data.Language_index = 1;
+                Global_data.Language_index = Constants.ENGLISH;
             }
             // Both calendar choices refresh time_now in the same way. Only the radio state and
             // Calendar_index (4 or 3) differ.
@@ -258,30 +258,30 @@ namespace damanegar
                 radioButton_gregorian.Checked = true;
                 radioButton_solar.Checked = false;
                 Global_data.time_now = data_manipulation_form_branding.get_time_date_from_PC(8);
-                Global_data.Calendar_index = 4;
+                Global_data.Calendar_index = Constants.GREGORIAN;
             }
             else if (Global_data.Calendar == "Solar")
             {
                 radioButton_gregorian.Checked = false;
                 radioButton_solar.Checked = true;
                 Global_data.time_now = data_manipulation_form_branding.get_time_date_from_PC(8);
-                Global_data.Calendar_index = 3;
+                Global_data.Calendar_index = Constants.SOLAR;
             }
             language_array[1] = Global_data.Period;
             if (Global_data.Time_Pattern == "Real")
             {
                 radioButton_realtime.Checked = true;
                 radioButton_elapsed.Checked = false;
-                Global_data.Time_Pattern_index = 5;
+                Global_data.Time_Pattern_index = Constants.REAL;
             }
             else if (Global_data.Time_Pattern == "Elapsed")
             {
                 radioButton_realtime.Checked = false;
                 radioButton_elapsed.Checked = true;
-                Global_data.Time_Pattern_index = 6;
+                Global_data.Time_Pattern_index = Constants.ELAPSED;
             }
             //set radiobutton coordinate and text base on application language
-            if (language_array[0] == 2)
+            if (language_array[0] == Constants.PERSIAN)
             {
                 radioButton_elapsed.Text = "زمان سپری شده";
                 radioButton_elapsed.Font = new Font(
@@ -320,7 +320,7 @@ namespace damanegar
                                 14.0f, FontStyle.Regular,
                                 GraphicsUnit.Point, ((byte)(0)));
             }
-            else if (language_array[0] == 1)
+            else if (language_array[0] == Constants.ENGLISH)
             {
                 radioButton_elapsed.Text = "Elapsed Time";
                 radioButton_elapsed.Location = new Point(9, 32);
@@ -372,7 +372,7 @@ namespace damanegar
             TX_time.Text = Global_data.time_now;
             txt_calib.Text = Global_data.Calib.ToString();
 
-            if (language == 2)
+            if (language == Constants.PERSIAN)
             {
                 txt_name.Font = new Font(
                                 "Verdana",
@@ -400,7 +400,7 @@ namespace damanegar
                                  GraphicsUnit.Point, ((byte)(0)));
                 TX_time.Location = new Point(22, 215);
             }
-            else if (language == 1)
+            else if (language == Constants.ENGLISH)
             {
                 txt_period.Font = new Font(
                                 "Verdana",
@@ -436,13 +436,13 @@ namespace damanegar
         }
         public void tabpage_task(int language, TabPage tabPage_chart, TabPage tabPage_setting, TabPage tabPage_table)
         {
-            if (language == 2)
+            if (language == Constants.PERSIAN)
             {
                 tabPage_chart.Text = "نمودار";
                 tabPage_setting.Text = "تنظیمات";
                 tabPage_table.Text = "جدول";
             }
-            else if (language == 1)
+            else if (language == Constants.ENGLISH)
             {
                 tabPage_chart.Text = "Chart";
                 tabPage_setting.Text = "Setting";
@@ -459,13 +459,13 @@ namespace damanegar
             num_ud_min.Value = Global_data.Min;
 
 
-            if (language == 2)
+            if (language == Constants.PERSIAN)
             {
                 //change position of control elements for persian language 
                 num_ud_min.Location = new Point(450, 17);
                 num_ud_max.Location = new Point(450, 67);
             }
-            else if (language == 1)
+            else if (language == Constants.ENGLISH)
             {
                 num_ud_min.Location = new Point(595, 20);
                 num_ud_max.Location = new Point(595, 72);
@@ -478,7 +478,7 @@ namespace damanegar
         /// </summary>
         public void combobox_task(int language, ComboBox CB1_period, ComboBox CB1_alarm, int data_period)
         {
-            if (language == 2)
+            if (language == Constants.PERSIAN)
             {
                 CB1_period.Items.Clear();
                 CB1_period.Items.AddRange(new object[] {
@@ -583,7 +583,7 @@ namespace damanegar
                 // throws.
                 CB1_alarm.Text = (string)CB1_alarm.Items[Global_data.BuzAct];
             }
-            else if (language == 1)
+            else if (language == Constants.ENGLISH)
             {
                 CB1_period.Items.Clear();
                 CB1_period.Items.AddRange(new object[] {
@@ -679,7 +679,7 @@ namespace damanegar
         }
         public void button_task(int language, Button btn_register)
         {
-            if (language == 2)
+            if (language == Constants.PERSIAN)
             {
                 btn_register.Text = "اطلاعات را در فایل تنظیمات ذخیره کن";
                 btn_register.Font = new Font(
@@ -687,7 +687,7 @@ namespace damanegar
                                  14.0f, FontStyle.Regular,
                                  GraphicsUnit.Point, ((byte)(0)));
             }
-            else if (language == 1)
+            else if (language == Constants.ENGLISH)
             {
                 btn_register.Font = new Font(
                                  "Verdana",
