@@ -30,7 +30,7 @@ namespace damanegar
             foreach (DataRow dataRow in dataTable.Rows)
             {
                 worksheet.Cells[row, 1] = dataRow["ID"];
-                worksheet.Cells[row, 2] = memo.real_time(calendar, (int)dataRow["TIME"] * Global_data.data_period + Global_data.start_time)[1];
+                worksheet.Cells[row, 2] = memo.real_time(calendar, (int)dataRow["TIME"] * Global_data.data_period + Global_data.start_time)[Constants.CALENDAR_TABLE_SHOW];
                 worksheet.Cells[row, 3] = dataRow["TEMP"];
                 row++;
             }

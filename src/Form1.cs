@@ -172,7 +172,7 @@ namespace damanegar
                 int[] data_setting = new int[11];
                 data_setting = memo.header_extractor(setting);
                 elements.combobox_task(RBC_language, CB1_period, CB1_alarm, data_setting[Constants.FILE_PERIOD]);
-                TX_time.Text = memo.get_time_date_from_PC(8);
+                TX_time.Text = memo.get_time_date_from_PC(Constants.SHOW);
                 datatable.Clear();
                 int tempo = 100;
 
@@ -275,7 +275,7 @@ namespace damanegar
                         // Calendar mode adds the start time from header slot 4 to the same offset.
                         // Element 1 of real_time is the table/textbox form, while the chart uses
                         // element 0.
-                        datagridview_elements[1] = memo.real_time(RBC_calendar, time_int * data_setting[Constants.FILE_PERIOD] + data_setting[Constants.FILE_START_TIME])[1];
+                        datagridview_elements[1] = memo.real_time(RBC_calendar, time_int * data_setting[Constants.FILE_PERIOD] + data_setting[Constants.FILE_START_TIME])[Constants.CALENDAR_TABLE_SHOW];
                     }
 
                     dataGridView1.Rows.Add(datagridview_elements);
@@ -411,11 +411,11 @@ namespace damanegar
                 {
                     if (RBC_calendar == Constants.SOLAR)
                     {
-                        timein[cnt] = memo.real_time(RBC_calendar, temp * chart_period + start_time)[0];
+                        timein[cnt] = memo.real_time(RBC_calendar, temp * chart_period + start_time)[Constants.CALENDAR_CHART_SHOW];
                     }
                     else if (RBC_calendar == Constants.GREGORIAN)
                     {
-                        timein[cnt] = memo.real_time(RBC_calendar, temp * chart_period + start_time)[0];
+                        timein[cnt] = memo.real_time(RBC_calendar, temp * chart_period + start_time)[Constants.CALENDAR_CHART_SHOW];
                     }
                 }
 
@@ -539,7 +539,7 @@ namespace damanegar
 
                 // Format 7 yields the time block embedded in the file. When it comes back empty, a
                 // fixed time block is used so that the file still has every field.
-                time_string = memo.get_time_date_from_PC(7);
+                time_string = memo.get_time_date_from_PC(Constants.FILE);
                 if (time_string == "")
                 {
                     time_string = "\r\n  \"Year\": 1394\r\n  \"Month\": 5\r\n  \"Day\": 27\r\n  \"Hour\": 16\r\n  \"Minute\": 46\r\n  \"Sec\": 31";
@@ -739,10 +739,10 @@ namespace damanegar
 
             if (RBC_time_pattern == Constants.REAL)
             {
-                txt_start_sampling.Text = memo.real_time(RBC_calendar, start_time)[1];
+                txt_start_sampling.Text = memo.real_time(RBC_calendar, start_time)[Constants.CALENDAR_TABLE_SHOW];
                 if (stop_time != 0)
                 {
-                    txt_stop_sampling.Text = memo.real_time(RBC_calendar, stop_time)[1];
+                    txt_stop_sampling.Text = memo.real_time(RBC_calendar, stop_time)[Constants.CALENDAR_TABLE_SHOW];
                 }
                 else
                 {
@@ -758,11 +758,11 @@ namespace damanegar
             }
             else if (RBC_time_pattern == Constants.ELAPSED)
             {
-                txt_start_sampling.Text = memo.real_time(RBC_calendar, start_time)[1];
+                txt_start_sampling.Text = memo.real_time(RBC_calendar, start_time)[Constants.CALENDAR_TABLE_SHOW];
                 if (stop_time != 0)
                 {
 
-                    txt_stop_sampling.Text = memo.real_time(RBC_calendar, stop_time)[1];
+                    txt_stop_sampling.Text = memo.real_time(RBC_calendar, stop_time)[Constants.CALENDAR_TABLE_SHOW];
                 }
                 else
                 {

@@ -140,7 +140,7 @@ namespace damanegar
                 string phase2 = "  \"Calib\": 0,\r\n";
                 // Sender 7 returns the current Solar date as JSON fields, each ending in a comma.
                 // The fallback text below has no commas between fields.
-                string phase3 = DM.get_time_date_from_PC(7);
+                string phase3 = DM.get_time_date_from_PC(Constants.FILE);
                 if (phase3 == "")
                 {
                     phase3 = "\r\n" + "  \"Year\": 1394" + "\r\n" + "  \"Month\": 5" + "\r\n" + "  \"Day\": 27" + "\r\n" + "  \"Hour\": 16" + "\r\n" + "  \"Minute\": 46" + "\r\n" + "  \"Sec\": 31";
@@ -181,7 +181,7 @@ namespace damanegar
                     MessageBox.Show("فایل تنظیمات معتبر نیست یا پیدا نمی شود " + "\r\n" + "برنامه به طور خودکار یک فایل تنظیمات ایجاد می کند", "هشدار", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 string phase1 = "{\r\n  \"Name\": \"Device1\",\r\n  \"BuzAct\": 1,\r\n  \"Period\": 6,\r\n";
                 string phase2 = "  \"Calib\": 0,\r\n";
-                string phase3 = DM.get_time_date_from_PC(7);
+                string phase3 = DM.get_time_date_from_PC(Constants.FILE);
                 if (phase3 == "")
                 {
                     phase3 = "\r\n" + "  \"Year\": 1394" + "\r\n" + "  \"Month\": 5" + "\r\n" + "  \"Day\": 27" + "\r\n" + "  \"Hour\": 16" + "\r\n" + "  \"Minute\": 46" + "\r\n" + "  \"Sec\": 31";
@@ -579,8 +579,8 @@ namespace damanegar
                 // The "##" format prints nothing for zero. Year, month and day are never 0 here
                 // for non-negative input, so they are never blank. Negative Time_Var gives
                 // negative parts.
-                output[0] = year.ToString("##") + "/" + month.ToString("##") + "/" + day.ToString("##") + "\r\n" + (hour).ToString("00") + ":" + (min).ToString("00") + ":" + (dsec).ToString("00");
-                output[1] = year.ToString("##") + "/" + month.ToString("##") + "/" + day.ToString("##") + "    " + (hour).ToString("00") + ":" + (min).ToString("00") + ":" + (dsec).ToString("00");
+                output[Constants.CALENDAR_CHART_SHOW] = year.ToString("##") + "/" + month.ToString("##") + "/" + day.ToString("##") + "\r\n" + hour.ToString("00") + ":" + min.ToString("00") + ":" + dsec.ToString("00");
+                output[Constants.CALENDAR_TABLE_SHOW] = year.ToString("##") + "/" + month.ToString("##") + "/" + day.ToString("##") + "    " + hour.ToString("00") + ":" + min.ToString("00") + ":" + dsec.ToString("00");
             }
             else if (calendar == Constants.GREGORIAN)
             {
@@ -588,8 +588,8 @@ namespace damanegar
                 // origin of the Solar branch. The first string leaves out seconds, the second
                 // includes them.
                 DateTime CalMyDate = new DateTime(2013, 3, 21, 0, 0, 0, 0); //Year is 1392 and month is Farvardin
-                output[0] = CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Year.ToString() + "/" + CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Month.ToString() + "/" + CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Day.ToString() + "\r\n" + CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Hour.ToString() + ":" + CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Minute.ToString();
-                output[1] = CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Year.ToString() + "/" + CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Month.ToString() + "/" + CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Day.ToString() + "   " + CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Hour.ToString() + ":" + CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Minute.ToString() + ":" + CalMyDate.AddSeconds(Convert.ToInt32(Time_Var)).Second.ToString();
+                output[Constants.CALENDAR_CHART_SHOW] = CalMyDate.AddSeconds(Time_Var).Year.ToString() + "/" + CalMyDate.AddSeconds(Time_Var).Month.ToString() + "/" + CalMyDate.AddSeconds(Time_Var).Day.ToString() + "\r\n" + CalMyDate.AddSeconds(Time_Var).Hour.ToString() + ":" + CalMyDate.AddSeconds(Time_Var).Minute.ToString();
+                output[Constants.CALENDAR_TABLE_SHOW] = CalMyDate.AddSeconds(Time_Var).Year.ToString() + "/" + CalMyDate.AddSeconds(Time_Var).Month.ToString() + "/" + CalMyDate.AddSeconds(Time_Var).Day.ToString() + "   " + CalMyDate.AddSeconds(Time_Var).Hour.ToString() + ":" + CalMyDate.AddSeconds(Time_Var).Minute.ToString() + ":" + CalMyDate.AddSeconds(Time_Var).Second.ToString();
 
             }
             return output;
@@ -660,7 +660,7 @@ namespace damanegar
                         Global_data.setting_hard = 0;
                         string phase1 = "{\r\n  \"Name\": \"Device1\",\r\n  \"BuzAct\": 0,\r\n  \"Period\": 6,\r\n";
                         string phase2 = "  \"Calib\": 0,\r\n";
-                        string phase3 = get_time_date_from_PC(7);
+                        string phase3 = get_time_date_from_PC(Constants.FILE);
                         if (phase3 == "")
                         {
                             phase3 = "\r\n" + "  \"Year\": 1394" + "\r\n" + "  \"Month\": 5" + "\r\n" + "  \"Day\": 27" + "\r\n" + "  \"Hour\": 16" + "\r\n" + "  \"Minute\": 46" + "\r\n" + "  \"Sec\": 31";
@@ -689,7 +689,7 @@ namespace damanegar
                 {
                     string phase1 = "{\r\n  \"Name\": \"Device1\",\r\n  \"BuzAct\": 0,\r\n  \"Period\": 6,\r\n";
                     string phase2 = "  \"Calib\": 0,\r\n";
-                    string phase3 = get_time_date_from_PC(7);
+                    string phase3 = get_time_date_from_PC(Constants.FILE);
                     if (phase3 == "")
                     {
                         phase3 = "\r\n" + "  \"Year\": 1394" + "\r\n" + "  \"Month\": 5" + "\r\n" + "  \"Day\": 27" + "\r\n" + "  \"Hour\": 16" + "\r\n" + "  \"Minute\": 46" + "\r\n" + "  \"Sec\": 31";
@@ -752,22 +752,22 @@ namespace damanegar
             string t1 = ""; 
             if (Global_data.Calendar_index == Constants.SOLAR)
             {
-                if (Sender1 == 8)//show date plus time
+                if (Sender1 == Constants.SHOW)//show date plus time
                 {
                     t1 = persiancalendar1.GetYear(mydate).ToString() + "/" + persiancalendar1.GetMonth(mydate).ToString() + "/" + persiancalendar1.GetDayOfMonth(mydate).ToString() + " " + persiancalendar1.GetHour(mydate).ToString() + ":" + persiancalendar1.GetMinute(mydate).ToString() + ":" + persiancalendar1.GetSecond(mydate);
                 }
-                if (Sender1 == 7)//date and time as setting fields
+                if (Sender1 == Constants.FILE)//date and time as setting fields
                 {
                     t1 = "  \"Year\":" + persiancalendar1.GetYear(mydate).ToString() + "," + "\r\n" + "  \"Month\":" + persiancalendar1.GetMonth(mydate).ToString() + "," + "\r\n" + "  \"Day\":" + persiancalendar1.GetDayOfMonth(mydate).ToString() + "," + "\r\n" + "  \"Hour\":" + persiancalendar1.GetHour(mydate).ToString() + "," + "\r\n" + "  \"Minute\":" + persiancalendar1.GetMinute(mydate).ToString() + "," + "\r\n" + "  \"Sec\":" + persiancalendar1.GetSecond(mydate).ToString() + "," + "\r\n";
                 }
             }
             else if (Global_data.Calendar_index == Constants.GREGORIAN)
             {
-                if (Sender1 == 8)//show date plus time
+                if (Sender1 == Constants.SHOW)//show date plus time
                 {
                     t1 = System.DateTime.Now.ToString("yyyy/MM/dd  HH:mm:ss");
                 }
-                if (Sender1 == 7)//date and time as setting fields
+                if (Sender1 == Constants.FILE)//date and time as setting fields
                 {
                     // Even under the Gregorian index, the setting fields are written as Solar date
                     // parts.

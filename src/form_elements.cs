@@ -257,14 +257,14 @@ namespace damanegar
             {
                 radioButton_gregorian.Checked = true;
                 radioButton_solar.Checked = false;
-                Global_data.time_now = data_manipulation_form_branding.get_time_date_from_PC(8);
+                Global_data.time_now = data_manipulation_form_branding.get_time_date_from_PC(Constants.SHOW);
                 Global_data.Calendar_index = Constants.GREGORIAN;
             }
             else if (Global_data.Calendar == "Solar")
             {
                 radioButton_gregorian.Checked = false;
                 radioButton_solar.Checked = true;
-                Global_data.time_now = data_manipulation_form_branding.get_time_date_from_PC(8);
+                Global_data.time_now = data_manipulation_form_branding.get_time_date_from_PC(Constants.SHOW);
                 Global_data.Calendar_index = Constants.SOLAR;
             }
             language_array[1] = Global_data.Period;
