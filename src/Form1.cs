@@ -34,7 +34,7 @@ namespace damanegar
             damanegar.data_manipulation memo = new damanegar.data_manipulation();
             int[] data_setting = new int[3];
             Global_data.opened_file_name = "";
-            Global_data.init_factor = 0;
+            Global_data.init_factor = Constants.INIT;
 
             damanegar.form_elements elements = new damanegar.form_elements();
 
@@ -133,7 +133,7 @@ namespace damanegar
                         
                         table_chart_show(Global_data.Time_Pattern_index, Global_data.Language_index, Global_data.Calendar_index, datatable, Global_data.bytes_input);
                         // init_factor 1 enables image and spreadsheet export in the save menu.
-                        Global_data.init_factor = 1;
+                        Global_data.init_factor = Constants.FILE_OPENED;
                         break;
 
                     case 2:
@@ -528,7 +528,7 @@ namespace damanegar
             }
             Global_data.Calib = calib;
 
-            Global_data.change_data = 1;
+            Global_data.change_data = Constants.CHANGED;
             damanegar.data_manipulation memo = new damanegar.data_manipulation();
 
             DriveInfo[] allDrives = DriveInfo.GetDrives();
@@ -559,7 +559,7 @@ namespace damanegar
                 }
                 string name_string = "";
                 string setting_string = "";
-                if (path_index == 1 && max_index == 2)
+                if (path_index == Constants.SETTING_IN_DEVICE && max_index == 2)
                 {
                     name_string = "{\r\n  \"Name\": \"" + Global_data.name + "\",\r\n  \"BuzAct\": " + Global_data.BuzAct + ",\r\n  \"Period\": " + Global_data.Period + ",\r\n";
                     setting_string = "  \"Calib\": " + Global_data.Calib + ",\r\n" + time_string + "  \"Change\":" + Global_data.Change + "," + Environment.NewLine + "  \"Min\": " + Global_data.Min + "," + Environment.NewLine + "  \"Max\": " + Global_data.Max + "," + Environment.NewLine + "  \"Language\": \"" + Global_data.Language + "\"," + Environment.NewLine + "  \"Calendar\": \"" + Global_data.Calendar + "\"," + Environment.NewLine + "  \"Time Pattern\": \"" + Global_data.Time_Pattern + "\"," + Environment.NewLine + "  \"Registry checker\": \"" + Global_data.registry_checker + "\"," + Environment.NewLine + "}";
@@ -660,7 +660,7 @@ namespace damanegar
                         }
                     }
                 }
-                if (path_index == 2 && max_index == 2)
+                if (path_index == Constants.SETTING_OUT_DEVICE && max_index == 2)
                 {
                     name_string = "{\r\n  \"Name\": \"" + Global_data.name + "\",\r\n  \"BuzAct\": " + Global_data.BuzAct + ",\r\n  \"Period\": " + Global_data.Period + ",\r\n";
                     setting_string = "  \"Calib\": " + Global_data.Calib + ",\r\n" + time_string + "  \"Change\":" + Global_data.Change + "," + Environment.NewLine + "  \"Min\": " + Global_data.Min + "," + Environment.NewLine + "  \"Max\": " + Global_data.Max + "," + Environment.NewLine + "  \"Language\": \"" + Global_data.Language + "\"," + Environment.NewLine + "  \"Calendar\": \"" + Global_data.Calendar + "\"," + Environment.NewLine + "  \"Time Pattern\": \"" + Global_data.Time_Pattern + "\"," + Environment.NewLine + "  \"Registry checker\": \"" + Global_data.registry_checker + "\"," + Environment.NewLine + "}";
@@ -708,7 +708,7 @@ namespace damanegar
 
                 // Without the logger, or with a path from the save dialog, the settings go straight
                 // to the given path.
-                if ((Global_data.setting_hard == 1 || path_index == 2) && max_index == 2)
+                if ((Global_data.setting_hard == 1 || path_index == Constants.SETTING_OUT_DEVICE) && max_index == 2)
                 {
                     using (StreamWriter outputFile = new StreamWriter(path))
                     {
@@ -827,7 +827,7 @@ namespace damanegar
             int[] factor_index = new int[3];
             if (Global_data.setting_hard == 0)
             {
-                factor_index = setting_logger("setting.dss", 1);
+                factor_index = setting_logger("setting.dss", Constants.SETTING_IN_DEVICE);
                 
                 if (Global_data.Language == "English")
                 {
@@ -839,7 +839,7 @@ namespace damanegar
                     MessageBox.Show("نماییدejectلطفا قبل از بیرون کشیدن دستگاه آن را ", "هشدار", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 if (factor_index[0] == 1)
-                    Global_data.change_data = 2;
+                    Global_data.change_data = Constants.UNCHANGED;
             }
             else
             {
@@ -852,9 +852,9 @@ namespace damanegar
                     MessageBox.Show(" دمانگار به کامپیوتر شما وصل نیست  ، یا نام آن متفاوت است  ،  فایل تنظیمات در کنار نرم افزار در کامپیوتر شما ذخیره می شود ، برای ذخیره فایل تنظیمات در جای دیگری در کامپیوتر خود از طریق منوی فایل و گزینه ذخیره و انتخاب فرمت فایل تنظیمات ، این کار را انجام دهید ", "هشدار", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
 
-                factor_index = setting_logger("setting.dss", 2);
+                factor_index = setting_logger("setting.dss", Constants.SETTING_OUT_DEVICE);
                 if (factor_index[0] == 1)
-                    Global_data.change_data = 2;
+                    Global_data.change_data = Constants.UNCHANGED;
             }
         }
 
@@ -872,27 +872,27 @@ namespace damanegar
         {
             Global_data.Language = "English";
             Global_data.Language_index = Constants.ENGLISH;
-            Global_data.change_data = 1;
+            Global_data.change_data = Constants.CHANGED;
         }
 
         private void radioButton_gregorian_CheckedChanged(object sender, EventArgs e)
         {
             Global_data.Calendar = "Gregorian";
             Global_data.Calendar_index = Constants.GREGORIAN;
-            Global_data.change_data = 1;
+            Global_data.change_data = Constants.CHANGED;
         }
 
         private void radioButton_elapsed_CheckedChanged(object sender, EventArgs e)
         {
             Global_data.Time_Pattern = "Elapsed";
             Global_data.Time_Pattern_index = Constants.ELAPSED;
-            Global_data.change_data = 1;
+            Global_data.change_data = Constants.CHANGED;
         }
 
         private void txt_name_TextChanged(object sender, EventArgs e)
         {
             Global_data.name = txt_name.Text;
-            Global_data.change_data = 1;
+            Global_data.change_data = Constants.CHANGED;
         }
 
         private void TX_time_TextChanged(object sender, EventArgs e)
@@ -903,13 +903,13 @@ namespace damanegar
         private void num_ud_min_ValueChanged(object sender, EventArgs e)
         {
             Global_data.Min = (int)num_ud_min.Value;
-            Global_data.change_data = 1;
+            Global_data.change_data = Constants.CHANGED;
         }
 
         private void num_ud_max_ValueChanged(object sender, EventArgs e)
         {
             Global_data.Max = (int)num_ud_max.Value;
-            Global_data.change_data = 1;
+            Global_data.change_data = Constants.CHANGED;
         }
 
         private void datalogger_FormClosing(object sender, FormClosingEventArgs e)
@@ -919,7 +919,7 @@ namespace damanegar
             // Closing asks to save only when a settings control changed after the form was shown.
             // Cancel keeps the form open. Yes writes to the device, and both Yes and No remind the
             // user to eject the drive.
-            if (Global_data.change_data == 1)
+            if (Global_data.change_data == Constants.CHANGED)
             {
                 if (Global_data.Language == "English")
                 {
@@ -933,7 +933,7 @@ namespace damanegar
                 if (result == DialogResult.Yes)
                 {
                     int[] factor_index = new int[3];
-                    setting_logger("setting.dss", 1);
+                    setting_logger("setting.dss", Constants.SETTING_IN_DEVICE);
 
 
                     if (Global_data.Language == "English")
@@ -970,21 +970,21 @@ namespace damanegar
         {
             Global_data.Time_Pattern = "Real";
             Global_data.Time_Pattern_index = Constants.REAL;
-            Global_data.change_data = 1;
+            Global_data.change_data = Constants.CHANGED;
         }
 
         private void radioButton_persian_CheckedChanged(object sender, EventArgs e)
         {
             Global_data.Language = "Persian";
             Global_data.Language_index = Constants.PERSIAN;
-            Global_data.change_data = 1;
+            Global_data.change_data = Constants.CHANGED;
         }
 
         private void radioButton_solar_CheckedChanged(object sender, EventArgs e)
         {
             Global_data.Calendar = "Solar";
             Global_data.Calendar_index = Constants.SOLAR;
-            Global_data.change_data = 1;
+            Global_data.change_data = Constants.CHANGED;
         }
 
         /// <summary>
@@ -993,7 +993,7 @@ namespace damanegar
         /// </summary>
         private void datalogger_Shown(object sender, EventArgs e)
         {
-            Global_data.change_data = 2;
+            Global_data.change_data = Constants.UNCHANGED;
         }
 
         private void txt_calib_TextChanged(object sender, EventArgs e)
@@ -1010,12 +1010,12 @@ namespace damanegar
         {
             if (Global_data.Period == CB1_period.SelectedIndex)
             {
-                Global_data.change_data = 2;
+                Global_data.change_data = Constants.UNCHANGED;
             }
             else
             {
                 Global_data.Period = CB1_period.SelectedIndex;
-                Global_data.change_data = 1;
+                Global_data.change_data = Constants.CHANGED;
             }
         }
 
@@ -1023,12 +1023,12 @@ namespace damanegar
         {
             if (Global_data.BuzAct == CB1_alarm.SelectedIndex)
             {
-                Global_data.change_data = 2;
+                Global_data.change_data = Constants.UNCHANGED;
             }
             else
             {
                 Global_data.BuzAct = CB1_alarm.SelectedIndex;
-                Global_data.change_data = 1;
+                Global_data.change_data = Constants.CHANGED;
             }
         }
 
@@ -1057,7 +1057,7 @@ namespace damanegar
                     switch (dlg.FilterIndex)
                     {
                         case 1:
-                            if (Global_data.init_factor != 0)
+                            if (Global_data.init_factor != Constants.INIT)
                             {
                                 // The encoder follows the chosen filter: png, jpg or gif.
                                 zgc.MasterPane.GetImage().Save(filepath, System.Drawing.Imaging.ImageFormat.Png);
@@ -1068,7 +1068,7 @@ namespace damanegar
                             }
                             break;
                         case 2:
-                            if (Global_data.init_factor != 0)
+                            if (Global_data.init_factor != Constants.INIT)
                             {
                                 zgc.MasterPane.GetImage().Save(filepath, System.Drawing.Imaging.ImageFormat.Jpeg);
                             }
@@ -1078,7 +1078,7 @@ namespace damanegar
                             }
                             break;
                         case 3:
-                            if (Global_data.init_factor != 0)
+                            if (Global_data.init_factor != Constants.INIT)
                             {
                                 zgc.MasterPane.GetImage().Save(filepath, System.Drawing.Imaging.ImageFormat.Gif);
                             }
@@ -1088,7 +1088,7 @@ namespace damanegar
                             }
                             break;
                         case 4:
-                            if (Global_data.init_factor != 0)
+                            if (Global_data.init_factor != Constants.INIT)
                             {
                                 memo.ExportToExcel(datatable,filepath);
                             }
@@ -1098,7 +1098,7 @@ namespace damanegar
                             }
                             break;
                         case 5:
-                            setting_logger(filepath, 2);
+                            setting_logger(filepath, Constants.SETTING_OUT_DEVICE);
                             break;
                     }
                 }
