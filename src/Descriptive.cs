@@ -33,13 +33,9 @@ namespace damanegar
             Result.Count = 0;
             // Resets the totals so that calling Analyze again does not add onto the previous run.
             Result.Min = Result.Max = Result.Range = Result.Mean = Result.Sum = Result.StdDev = Result.Variance = 0;
-            double sf = 0;
-            double s2 = 0;
-            double[] s2array = new double[data.Length];
-
-            double mult = 0;
-            double div = 0; 
-            double sd, mm, sum;
+            double logSum = 0;
+            double reciprocalSum = 0; 
+            double sumOfError, sumOfErrorSquare, n;
             for (int count = 0; count < data.Length; count++)
             {
                 // The first reading seeds Min, Max and Mean, so no sentinel value is needed for an
@@ -64,30 +60,28 @@ namespace damanegar
                 }
                 
                 Result.Sum += data[count];
-                s2array[count] = Math.Pow(data[count], 2);
-                sf += s2array[count];
 
                 // The sum of logarithms (the product would overflow) and the reciprocal sum feed
                 // the geometric and harmonic means. Both assume readings above zero.
-                mult += Math.Log(data[count]);
-                div += 1 / data[count];
+                logSum += Math.Log(data[count]);
+                reciprocalSum += 1 / data[count];
             }
             Result.Count = (uint)data.Length;
-            sum = Result.Count;
-            Result.Mean = Result.Sum / sum;
+            n = Result.Count;
+            Result.Mean = Result.Sum / n;
 
             // Geometric mean is the n-th root of the product, the exponential of the mean
             // logarithm. For example, readings 2 and 8 give a product of 16, and sqrt(16) = 4.
-            Result.GeometricMean = Math.Exp(mult / sum);
+            Result.GeometricMean = Math.Exp(logSum / n);
             // Harmonic mean is n divided by the sum of reciprocals. For example, readings 2 and 8
             // give 2 / (0.5 + 0.125) = 3.2.
-            Result.HarmonicMean = 1 / (div / sum);
+            Result.HarmonicMean = 1 / (reciprocalSum / n);
 
             Result.Range = Result.Max - Result.Min;
 
-            sd = 0;
+            sumOfError = 0;
 
-            mm = 0;
+            sumOfErrorSquare = 0;
 
 
             double m3 = 0;
@@ -99,17 +93,16 @@ namespace damanegar
                 var diffSquare = difference * difference;
                 var diffCube = diffSquare * difference;
                 var diffQuad = diffCube * difference;
-                sd += Math.Abs(difference);
-                mm += diffSquare; 
+                sumOfError += Math.Abs(difference);
+                sumOfErrorSquare += diffSquare; 
                 m3 += diffCube;
                 m4 += diffQuad;
             }
-            Result.SumOfError = sd;
-            Result.SumOfErrorSquare = mm;
-            s2 = mm;
+            Result.SumOfError = sumOfError;
+            Result.SumOfErrorSquare = sumOfErrorSquare;
 
             //var=sigma((X-global_mean)^2)/(count-1)
-            Result.Variance = s2 / (Result.Count - 1d);
+            Result.Variance = sumOfErrorSquare / (Result.Count - 1d);
 
 
             //stdDev=sqrt(var)
@@ -123,14 +116,14 @@ namespace damanegar
                 s3 += Math.Pow((data[count] - Result.Mean) / Result.StdDev, 3);
             }
             //skewness computation
-            Result.Skewness = (sum / (sum - 1) / (sum - 2)) * s3;
+            Result.Skewness = (n / (n - 1) / (n - 2)) * s3;
 
 
-            double variance_2 = Math.Pow(s2, 2);
+            double variance_2 = Math.Pow(sumOfErrorSquare, 2);
 
 
             //kurtosis computation
-            Result.Kurtosis = (((sum + 1) * sum * (sum - 1)) / ((sum - 2) * (sum - 3))) * (m4 / variance_2) - (3 * Math.Pow(sum - 1, 2) / ((sum - 2) * (sum - 3)));
+            Result.Kurtosis = (((n + 1) * n * (n - 1)) / ((n - 2) * (n - 3))) * (m4 / variance_2) - (3 * Math.Pow(n - 1, 2) / ((n - 2) * (n - 3)));
 
             // Sorting happens on a copy so that data keeps its original order.
             sortedData = new double[data.Length];
