@@ -4,11 +4,9 @@ using System.IO;
 using System.Drawing.Printing;
 using System.Drawing;
 using System.Drawing.Drawing2D;
-using System.Data.SqlClient;
 using System.Data;
 using ZedGraph;
 using System.Security.Cryptography;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace damanegar
 {
@@ -32,7 +30,6 @@ namespace damanegar
             Global_data.setting_hard = 0;
             Global_data.terminate = 0;
             damanegar.data_manipulation memo = new damanegar.data_manipulation();
-            int[] data_setting = new int[3];
             Global_data.opened_file_name = "";
             Global_data.init_factor = Constants.INIT;
 
@@ -163,28 +160,25 @@ namespace damanegar
             // header_extractor reads them, so a buffer shorter than 100 bytes throws here.
             for (int i = 0; i < 100; i++)
             {
-                setting[i] = (byte)bytes_input[i];
+                setting[i] = bytes_input[i];
             }
             // A first byte of 165 is the only thing that marks the buffer as a data file. Any
             // other value shows the "choose a file" warning and turns off printing.
             if (bytes_input[0] == 165)
             {
-                int[] data_setting = new int[11];
-                data_setting = memo.header_extractor(setting);
+                int[] data_setting = memo.header_extractor(setting);
                 elements.combobox_task(RBC_language, CB1_period, CB1_alarm, data_setting[Constants.FILE_PERIOD]);
                 TX_time.Text = memo.get_time_date_from_PC(Constants.SHOW);
                 datatable.Clear();
-                int tempo = 100;
+                int tempo;
 
                 int j = 1;
                 // This holds one slot per byte pair, which leaves room for every reading plus the
                 // unused slot at index 0.
                 float[] dest = new float[bytes_input.Length/2];
-                byte[] dest1 = new byte[bytes_input.Length];
-                tempo = 0;
                 for (tempo = 0; tempo < 100; tempo++)
                 {
-                    setting[tempo] = (byte)bytes_input[tempo];
+                    setting[tempo] = bytes_input[tempo];
                 }
                 // Readings start right after the 100-byte header. They are stored from index 1, so
                 // row IDs and the TIME multiplier start at 1, not 0.
@@ -194,7 +188,6 @@ namespace damanegar
                     // 100. For example, bytes 250 and 1 give 250 + 1*256 = 506, so the reading is
                     // 50.6 - 100 = -49.4.
                     dest[j] = (float)((bytes_input[tempo]) + (bytes_input[tempo + 1] * 256)) / 10 - 100;
-                    System.Math.Round(dest[j], 2);
                     j++;
                 }
 
@@ -339,7 +332,6 @@ namespace damanegar
             double num = 0f;
             int cnt = 0;
             int temp = 0;
-            double? mynull = null;
             damanegar.data_manipulation memo = new damanegar.data_manipulation();
             damanegar.form_elements elements = new damanegar.form_elements();
 
@@ -349,8 +341,7 @@ namespace damanegar
             zgc.Size = new System.Drawing.Size(297, 285);
             zgc.TabIndex = 0;
             zgc.MasterPane.AxisChange();
-            string[] chart_info = new string[7];
-            chart_info = memo.chart_info(data_setting, datatable);
+            string[] chart_info = memo.chart_info(data_setting, datatable);
             // The Y axis gets 2 degrees of margin beyond the wider of the alarm limits and the
             // recorded extremes. For example, with min 10 and a recorded low of 12, the axis
             // starts at 8.
@@ -425,7 +416,7 @@ namespace damanegar
                 // which ZedGraph leaves as a gap in the line instead of a spike.
                 if (num == 6453.5 || num <= -100 || num > 100)
                 {
-                    tempout[cnt] = mynull == null ? Double.NaN : (double)mynull;
+                    tempout[cnt] = Double.NaN;
                 }
                 else
                 {
@@ -782,8 +773,6 @@ namespace damanegar
         {
             
             OpenFileDialog ofd = new OpenFileDialog();
-            damanegar.data_manipulation ds = new damanegar.data_manipulation();
-            int[] factor_index = new int[3];
             ofd.Filter = "Data files (*.DSM)|*.DSM|Setting files (*.DSS)|*.DSS";
             ofd.FilterIndex = 1;
             ofd.RestoreDirectory = true;
@@ -932,7 +921,6 @@ namespace damanegar
                 }
                 if (result == DialogResult.Yes)
                 {
-                    int[] factor_index = new int[3];
                     setting_logger("setting.dss", Constants.SETTING_IN_DEVICE);
 
 

@@ -3,7 +3,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data;
 using System.Globalization;
-using ZedGraph;
 using Newtonsoft.Json;
 using System.Linq;
 
@@ -219,7 +218,7 @@ namespace damanegar
         {
             // Index 0 is never set and index 5 is always empty. Callers read indexes 1..6.
             string[] output = new string[7];
-            float temp2 = (float)0;
+            float temp2 = 0;
             // The buffer has room for every row of the table.
             double[] tempnum = new double[datatable.Rows.Count];
             int count = 0;
