@@ -203,9 +203,9 @@ namespace damanegar
             // The settings file is created (and disposed) when it does not exist. StreamWriter
             // then overwrites it.
             if (!File.Exists("setting.dss"))
-	{
-		using (FileStream fs = File.Create("setting.dss")); 
-	}
+            {
+                File.Create("setting.dss").Dispose();
+            }
 
                 using (StreamWriter outputFile = new StreamWriter("setting.dss"))
                 {
@@ -672,9 +672,9 @@ namespace damanegar
                         // path was already prefixed with the drive root in the try block only if
                         // that drive was found there. Otherwise it is still the relative path.
                         if (!File.Exists(path))
-	{
-		using (File.Create(path));
-	}
+                        {
+                            File.Create(path).Dispose();
+                        }
 
                         using (StreamWriter outputFile = new StreamWriter(path))
                         {
@@ -698,9 +698,9 @@ namespace damanegar
 
                     setting_str = phase1 + phase2 + phase3 + phase4;
                     if (!File.Exists(path))
-	{
-		using (File.Create(path));
-	}
+                    {
+                        File.Create(path).Dispose();
+                    }
 
                     using (StreamWriter outputFile = new StreamWriter(path))
                     {
