@@ -15,7 +15,7 @@ namespace damanegar
         /// </summary>
         public void WriteDataTableToExcel(DataTable dataTable, string worksheetName, string saveAsLocation, string reportType, int calendar)
         {
-            data_manipulation memo = new data_manipulation();
+            data_manipulation manipulation = new data_manipulation();
             Excel.Application excel = new Excel.Application();
             Excel.Workbook workbook = excel.Workbooks.Add();
             Excel.Worksheet worksheet = (Excel.Worksheet)workbook.ActiveSheet;
@@ -30,7 +30,7 @@ namespace damanegar
             foreach (DataRow dataRow in dataTable.Rows)
             {
                 worksheet.Cells[row, 1] = dataRow["ID"];
-                worksheet.Cells[row, 2] = memo.real_time(calendar, (int)dataRow["TIME"] * Global_data.data_period + Global_data.start_time)[Constants.CALENDAR_TABLE_SHOW];
+                worksheet.Cells[row, 2] = manipulation.real_time(calendar, (int)dataRow["TIME"] * Global_data.data_period + Global_data.start_time)[Constants.CALENDAR_TABLE_SHOW];
                 worksheet.Cells[row, 3] = dataRow["TEMP"];
                 row++;
             }

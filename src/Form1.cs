@@ -29,7 +29,7 @@ namespace damanegar
             Global_data.Change = 0;
             Global_data.setting_hard = 0;
             Global_data.terminate = 0;
-            damanegar.data_manipulation memo = new damanegar.data_manipulation();
+            damanegar.data_manipulation manipulation = new damanegar.data_manipulation();
             Global_data.opened_file_name = "";
             Global_data.init_factor = Constants.INIT;
 
@@ -37,7 +37,7 @@ namespace damanegar
 
             // The settings file next to the program is parsed first. If parsing sets terminate,
             // the form closes and the controls are not configured.
-            memo.setting_structure(memo.setting_parser(memo.setting_string("setting.dss"), "setting.dss"), Constants.ENGLISH);
+            manipulation.setting_structure(manipulation.setting_parser(manipulation.setting_string("setting.dss"), "setting.dss"), Constants.ENGLISH);
             if (Global_data.terminate == 1)
             {
                 
@@ -48,7 +48,7 @@ namespace damanegar
             // setting.dss when the settings are next saved.
             if (Global_data.registry_checker != Constants.REG_CHECKED)
             {
-                memo.file_association_setting();
+                manipulation.file_association_setting();
                 Global_data.registry_checker = Constants.REG_CHECKED;
             }
             zgc.Visible = false;
@@ -115,7 +115,7 @@ namespace damanegar
                 label_Filename.Text = "Filename = " + filename;
             }
 
-            damanegar.data_manipulation memo = new damanegar.data_manipulation();
+            damanegar.data_manipulation manipulation = new damanegar.data_manipulation();
             // The file stays open only while it is read into memory or parsed. Exceptions
             // propagate to the caller, which shows the invalid-file message.
             using (Stream source = File.OpenRead(file_path))
@@ -123,7 +123,7 @@ namespace damanegar
                 switch (file_index)
                 {
                     case 1:
-                        Global_data.bytes_input = memo.ReadFully(source);
+                        Global_data.bytes_input = manipulation.ReadFully(source);
 
                         toolStripMenuItem_save.Visible = true;
                         toolStripMenuItem_print.Visible = true;
@@ -137,7 +137,7 @@ namespace damanegar
                         // Loading a settings file fills Global_data and then the controls. Each
                         // control assignment raises its change handler, which can set change_data
                         // back to 1.
-                        memo.setting_structure(memo.setting_parser(memo.setting_string(file_path), file_path), 0);
+                        manipulation.setting_structure(manipulation.setting_parser(manipulation.setting_string(file_path), file_path), 0);
                         txt_name.Text = Global_data.name;
                         num_ud_min.Value = Global_data.Min;
                         num_ud_max.Value = Global_data.Max;
@@ -153,7 +153,7 @@ namespace damanegar
         private void table_chart_show(int RBC_time_pattern, int RBC_language, int RBC_calendar, System.Data.DataTable dt, byte[] bytes_input)
         {
 
-            damanegar.data_manipulation memo = new damanegar.data_manipulation();
+            damanegar.data_manipulation manipulation = new damanegar.data_manipulation();
             damanegar.form_elements elements = new damanegar.form_elements();
 
             // The first 100 bytes are the header. They are copied into setting before
@@ -166,9 +166,9 @@ namespace damanegar
             // other value shows the "choose a file" warning and turns off printing.
             if (bytes_input[0] == 165)
             {
-                int[] data_setting = memo.header_extractor(setting);
+                int[] data_setting = manipulation.header_extractor(setting);
                 elements.combobox_task(RBC_language, CB1_period, CB1_alarm, data_setting[Constants.FILE_PERIOD]);
-                TX_time.Text = memo.get_time_date_from_PC(Constants.SHOW);
+                TX_time.Text = manipulation.get_time_date_from_PC(Constants.SHOW);
                 datatable.Clear();
                 int tempo;
 
@@ -261,14 +261,14 @@ namespace damanegar
 
                         // Elapsed mode shows the sample index times the period taken from header
                         // slot 3.
-                        datagridview_elements[1] = memo.elapsed_time(time_int * data_setting[Constants.FILE_PERIOD], RBC_language);
+                        datagridview_elements[1] = manipulation.elapsed_time(time_int * data_setting[Constants.FILE_PERIOD], RBC_language);
                     }
                     else if (RBC_time_pattern == Constants.REAL)
                     {
                         // Calendar mode adds the start time from header slot 4 to the same offset.
                         // Element 1 of real_time is the table/textbox form, while the chart uses
                         // element 0.
-                        datagridview_elements[1] = memo.real_time(RBC_calendar, time_int * data_setting[Constants.FILE_PERIOD] + data_setting[Constants.FILE_START_TIME])[Constants.CALENDAR_TABLE_SHOW];
+                        datagridview_elements[1] = manipulation.real_time(RBC_calendar, time_int * data_setting[Constants.FILE_PERIOD] + data_setting[Constants.FILE_START_TIME])[Constants.CALENDAR_TABLE_SHOW];
                     }
 
                     dataGridView1.Rows.Add(datagridview_elements);
@@ -332,7 +332,7 @@ namespace damanegar
             double num = 0f;
             int cnt = 0;
             int temp = 0;
-            damanegar.data_manipulation memo = new damanegar.data_manipulation();
+            damanegar.data_manipulation manipulation = new damanegar.data_manipulation();
             damanegar.form_elements elements = new damanegar.form_elements();
 
             zgc.Dock = DockStyle.Fill;
@@ -341,7 +341,7 @@ namespace damanegar
             zgc.Size = new System.Drawing.Size(297, 285);
             zgc.TabIndex = 0;
             zgc.MasterPane.AxisChange();
-            string[] chart_info = memo.chart_info(data_setting, datatable);
+            string[] chart_info = manipulation.chart_info(data_setting, datatable);
             // The Y axis gets 2 degrees of margin beyond the wider of the alarm limits and the
             // recorded extremes. For example, with min 10 and a recorded low of 12, the axis
             // starts at 8.
@@ -396,17 +396,17 @@ namespace damanegar
 
                 if (RBC_time_pattern == Constants.ELAPSED)
                 {
-                    timein[cnt] = memo.elapsed_time(temp * chart_period, RBC_language);
+                    timein[cnt] = manipulation.elapsed_time(temp * chart_period, RBC_language);
                 }
                 else if (RBC_time_pattern == Constants.REAL)
                 {
                     if (RBC_calendar == Constants.SOLAR)
                     {
-                        timein[cnt] = memo.real_time(RBC_calendar, temp * chart_period + start_time)[Constants.CALENDAR_CHART_SHOW];
+                        timein[cnt] = manipulation.real_time(RBC_calendar, temp * chart_period + start_time)[Constants.CALENDAR_CHART_SHOW];
                     }
                     else if (RBC_calendar == Constants.GREGORIAN)
                     {
-                        timein[cnt] = memo.real_time(RBC_calendar, temp * chart_period + start_time)[Constants.CALENDAR_CHART_SHOW];
+                        timein[cnt] = manipulation.real_time(RBC_calendar, temp * chart_period + start_time)[Constants.CALENDAR_CHART_SHOW];
                     }
                 }
 
@@ -520,7 +520,7 @@ namespace damanegar
             Global_data.Calib = calib;
 
             Global_data.change_data = Constants.CHANGED;
-            damanegar.data_manipulation memo = new damanegar.data_manipulation();
+            damanegar.data_manipulation manipulation = new damanegar.data_manipulation();
 
             DriveInfo[] allDrives = DriveInfo.GetDrives();
 
@@ -530,7 +530,7 @@ namespace damanegar
 
                 // Format 7 yields the time block embedded in the file. When it comes back empty, a
                 // fixed time block is used so that the file still has every field.
-                time_string = memo.get_time_date_from_PC(Constants.FILE);
+                time_string = manipulation.get_time_date_from_PC(Constants.FILE);
                 if (time_string == "")
                 {
                     time_string = "\r\n  \"Year\": 1394\r\n  \"Month\": 5\r\n  \"Day\": 27\r\n  \"Hour\": 16\r\n  \"Minute\": 46\r\n  \"Sec\": 31";
@@ -725,15 +725,15 @@ namespace damanegar
 
         private void Menu_textbox_manager(int RBC_calendar, int RBC_time_pattern, int RBC_language, int text_box_period, int start_time, int stop_time)
         {
-            damanegar.data_manipulation memo = new damanegar.data_manipulation();
-            txt_period.Text = memo.period_determiner(text_box_period,RBC_language);
+            damanegar.data_manipulation manipulation = new damanegar.data_manipulation();
+            txt_period.Text = manipulation.period_determiner(text_box_period,RBC_language);
 
             if (RBC_time_pattern == Constants.REAL)
             {
-                txt_start_sampling.Text = memo.real_time(RBC_calendar, start_time)[Constants.CALENDAR_TABLE_SHOW];
+                txt_start_sampling.Text = manipulation.real_time(RBC_calendar, start_time)[Constants.CALENDAR_TABLE_SHOW];
                 if (stop_time != 0)
                 {
-                    txt_stop_sampling.Text = memo.real_time(RBC_calendar, stop_time)[Constants.CALENDAR_TABLE_SHOW];
+                    txt_stop_sampling.Text = manipulation.real_time(RBC_calendar, stop_time)[Constants.CALENDAR_TABLE_SHOW];
                 }
                 else
                 {
@@ -749,11 +749,11 @@ namespace damanegar
             }
             else if (RBC_time_pattern == Constants.ELAPSED)
             {
-                txt_start_sampling.Text = memo.real_time(RBC_calendar, start_time)[Constants.CALENDAR_TABLE_SHOW];
+                txt_start_sampling.Text = manipulation.real_time(RBC_calendar, start_time)[Constants.CALENDAR_TABLE_SHOW];
                 if (stop_time != 0)
                 {
 
-                    txt_stop_sampling.Text = memo.real_time(RBC_calendar, stop_time)[Constants.CALENDAR_TABLE_SHOW];
+                    txt_stop_sampling.Text = manipulation.real_time(RBC_calendar, stop_time)[Constants.CALENDAR_TABLE_SHOW];
                 }
                 else
                 {
@@ -1024,7 +1024,7 @@ namespace damanegar
         {
 
             SaveFileDialog dlg = new SaveFileDialog();
-            damanegar.data_manipulation memo = new damanegar.data_manipulation();
+            damanegar.data_manipulation manipulation = new damanegar.data_manipulation();
             dlg.Filter = "Png Image (.png)|*.png|jpeg File (.jpg)|*.jpg|GIF File (.gif)|*.gif|Excel File (.xlsx)|*.xlsx|Setting File (.dss)|*.dss";
             if (radioButton_persian.Checked)
             {
@@ -1078,7 +1078,7 @@ namespace damanegar
                         case 4:
                             if (Global_data.init_factor != Constants.INIT)
                             {
-                                memo.ExportToExcel(datatable,filepath);
+                                manipulation.ExportToExcel(datatable,filepath);
                             }
                             else
                             {

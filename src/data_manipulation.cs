@@ -65,7 +65,7 @@ namespace damanegar
         /// <returns>ساختار حاصل از داده های وارده</returns>
         public json_struct setting_structure(settingJson input, int language)
         {
-            data_manipulation DM = new data_manipulation();
+            data_manipulation manipulation = new data_manipulation();
             json_struct output;
 
             output = new json_struct();
@@ -139,7 +139,7 @@ namespace damanegar
                 string phase2 = "  \"Calib\": 0,\r\n";
                 // Sender 7 returns the current Solar date as JSON fields, each ending in a comma.
                 // The fallback text below has no commas between fields.
-                string phase3 = DM.get_time_date_from_PC(Constants.FILE);
+                string phase3 = manipulation.get_time_date_from_PC(Constants.FILE);
                 if (phase3 == "")
                 {
                     phase3 = "\r\n" + "  \"Year\": 1394" + "\r\n" + "  \"Month\": 5" + "\r\n" + "  \"Day\": 27" + "\r\n" + "  \"Hour\": 16" + "\r\n" + "  \"Minute\": 46" + "\r\n" + "  \"Sec\": 31";
@@ -180,7 +180,7 @@ namespace damanegar
                     MessageBox.Show("فایل تنظیمات معتبر نیست یا پیدا نمی شود " + "\r\n" + "برنامه به طور خودکار یک فایل تنظیمات ایجاد می کند", "هشدار", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 string phase1 = "{\r\n  \"Name\": \"Device1\",\r\n  \"BuzAct\": 1,\r\n  \"Period\": 6,\r\n";
                 string phase2 = "  \"Calib\": 0,\r\n";
-                string phase3 = DM.get_time_date_from_PC(Constants.FILE);
+                string phase3 = manipulation.get_time_date_from_PC(Constants.FILE);
                 if (phase3 == "")
                 {
                     phase3 = "\r\n" + "  \"Year\": 1394" + "\r\n" + "  \"Month\": 5" + "\r\n" + "  \"Day\": 27" + "\r\n" + "  \"Hour\": 16" + "\r\n" + "  \"Minute\": 46" + "\r\n" + "  \"Sec\": 31";

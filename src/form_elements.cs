@@ -234,7 +234,7 @@ namespace damanegar
         public int[] radiobutton_task(RadioButton radioButton_elapsed, RadioButton radioButton_realtime, RadioButton radioButton_solar, RadioButton radioButton_gregorian, RadioButton radioButton_english, RadioButton radioButton_persian)
         {
             int[] language_array = new int[8];
-            data_manipulation data_manipulation_form_branding = new data_manipulation();
+            data_manipulation manipulation = new data_manipulation();
             //set radiobutton status by global variables
             //
             if (Global_data.Language == "Persian")
@@ -257,14 +257,14 @@ namespace damanegar
             {
                 radioButton_gregorian.Checked = true;
                 radioButton_solar.Checked = false;
-                Global_data.time_now = data_manipulation_form_branding.get_time_date_from_PC(Constants.SHOW);
+                Global_data.time_now = manipulation.get_time_date_from_PC(Constants.SHOW);
                 Global_data.Calendar_index = Constants.GREGORIAN;
             }
             else if (Global_data.Calendar == "Solar")
             {
                 radioButton_gregorian.Checked = false;
                 radioButton_solar.Checked = true;
-                Global_data.time_now = data_manipulation_form_branding.get_time_date_from_PC(Constants.SHOW);
+                Global_data.time_now = manipulation.get_time_date_from_PC(Constants.SHOW);
                 Global_data.Calendar_index = Constants.SOLAR;
             }
             language_array[1] = Global_data.Period;

@@ -48,7 +48,7 @@ namespace damanegar.Tests
         {
             string folder = TestFiles.NewFolder(TestFiles.Setting());
             string path = TestFiles.WriteDsm(folder, 20.5, 6427.8, 21);
-            data_manipulation memo = new data_manipulation();
+            data_manipulation manipulation = new data_manipulation();
 
             using (datalogger form = new datalogger(path, 2))
             {
@@ -65,9 +65,9 @@ namespace damanegar.Tests
                         Assert.Equal("TIME", sheet.Cell(2, 2).GetString());
                         Assert.Equal(5, sheet.LastRowUsed().RowNumber());
                         Assert.Equal(1, sheet.Cell(3, 1).GetDouble());
-                        Assert.Equal(memo.real_time(calendar, TestFiles.Period + TestFiles.Start)[1], sheet.Cell(3, 2).GetString());
+                        Assert.Equal(manipulation.real_time(calendar, TestFiles.Period + TestFiles.Start)[1], sheet.Cell(3, 2).GetString());
                         Assert.Equal(20.5, sheet.Cell(3, 3).GetDouble(), 3);
-                        Assert.Equal(memo.real_time(calendar, 3 * TestFiles.Period + TestFiles.Start)[1], sheet.Cell(5, 2).GetString());
+                        Assert.Equal(manipulation.real_time(calendar, 3 * TestFiles.Period + TestFiles.Start)[1], sheet.Cell(5, 2).GetString());
                         Assert.Equal(6427.8, sheet.Cell(4, 3).GetDouble(), 1);
                     }
                 }

@@ -19,22 +19,22 @@ namespace damanegar.Tests
         {
             string folder = TestFiles.NewFolder(TestFiles.Setting());
             string path = TestFiles.WriteDsm(folder, 20.5, 6427.8, 6453.5, -100, 21);
-            data_manipulation memo = new data_manipulation();
+            data_manipulation manipulation = new data_manipulation();
 
             using (datalogger form = new datalogger(path, 2))
             {
                 DataGridView grid = TestFiles.Find<DataGridView>(form, "dataGridView1");
                 Assert.Equal(5, grid.Rows.Count);
                 Assert.Equal("1", grid.Rows[0].Cells[0].Value);
-                Assert.Equal(memo.real_time(3, TestFiles.Period + TestFiles.Start)[1], grid.Rows[0].Cells[1].Value);
+                Assert.Equal(manipulation.real_time(3, TestFiles.Period + TestFiles.Start)[1], grid.Rows[0].Cells[1].Value);
                 Assert.Equal("20.5", grid.Rows[0].Cells[2].Value);
                 Assert.Equal("D.C", grid.Rows[1].Cells[2].Value);
                 Assert.Equal(Color.Red, grid.Rows[1].Cells[2].Style.BackColor);
                 Assert.Equal(Color.DarkBlue, grid.Rows[2].Cells[2].Style.BackColor);
                 Assert.Equal(Color.DarkBlue, grid.Rows[3].Cells[2].Style.BackColor);
-                Assert.Equal(memo.real_time(3, 5 * TestFiles.Period + TestFiles.Start)[1], grid.Rows[4].Cells[1].Value);
+                Assert.Equal(manipulation.real_time(3, 5 * TestFiles.Period + TestFiles.Start)[1], grid.Rows[4].Cells[1].Value);
 
-                Assert.Equal(memo.real_time(3, TestFiles.Start)[1], TestFiles.Find<TextBox>(form, "txt_start_sampling").Text);
+                Assert.Equal(manipulation.real_time(3, TestFiles.Start)[1], TestFiles.Find<TextBox>(form, "txt_start_sampling").Text);
                 Assert.Equal("five minutes", TestFiles.Find<TextBox>(form, "txt_period").Text);
                 Assert.Equal("Start Volt: 3600 mv", TestFiles.Find<System.Windows.Forms.Label>(form, "label_StartVol").Text);
                 Assert.Equal("Filename = " + path, TestFiles.Find<System.Windows.Forms.Label>(form, "label_Filename").Text);

@@ -9,12 +9,12 @@ namespace damanegar.Tests
     /// </summary>
     public class RulesTest
     {
-        readonly data_manipulation memo = new data_manipulation();
+        readonly data_manipulation manipulation = new data_manipulation();
 
         [Fact]
         public void The_header_gives_period_times_signed_limits_serial_and_voltages()
         {
-            int[] header = memo.header_extractor(TestFiles.Dsm(20, 21));
+            int[] header = manipulation.header_extractor(TestFiles.Dsm(20, 21));
 
             Assert.Equal(TestFiles.Period, header[3]);
             Assert.Equal(TestFiles.Start, header[4]);
@@ -30,29 +30,29 @@ namespace damanegar.Tests
         [Fact]
         public void Solar_time_counts_from_1392_with_31_day_months_first_and_leap_years_by_the_33_year_rule()
         {
-            Assert.Equal("1392/1/1    00:00:00", memo.real_time(3, 0)[1]);
-            Assert.Equal("1392/1/11\r\n01:01:01", memo.real_time(3, 10 * 86400 + 3661)[0]);
-            Assert.Equal("1392/6/31    00:00:00", memo.real_time(3, 185 * 86400)[1]);
-            Assert.Equal("1392/7/1    00:00:00", memo.real_time(3, 186 * 86400)[1]);
-            Assert.Equal("1393/1/1    00:00:00", memo.real_time(3, 365 * 86400)[1]);
+            Assert.Equal("1392/1/1    00:00:00", manipulation.real_time(3, 0)[1]);
+            Assert.Equal("1392/1/11\r\n01:01:01", manipulation.real_time(3, 10 * 86400 + 3661)[0]);
+            Assert.Equal("1392/6/31    00:00:00", manipulation.real_time(3, 185 * 86400)[1]);
+            Assert.Equal("1392/7/1    00:00:00", manipulation.real_time(3, 186 * 86400)[1]);
+            Assert.Equal("1393/1/1    00:00:00", manipulation.real_time(3, 365 * 86400)[1]);
             // 1395 has 366 days, so its last day is the 30th of month 12.
-            Assert.Equal("1395/12/30    00:00:00", memo.real_time(3, (3 * 365 + 365) * 86400)[1]);
+            Assert.Equal("1395/12/30    00:00:00", manipulation.real_time(3, (3 * 365 + 365) * 86400)[1]);
         }
 
         [Fact]
         public void Gregorian_time_counts_from_21_march_2013()
         {
-            Assert.Equal("2013/3/21   0:0:0", memo.real_time(4, 0)[1]);
-            Assert.Equal("2014/3/21\r\n1:1", memo.real_time(4, 365 * 86400 + 3661)[0]);
+            Assert.Equal("2013/3/21   0:0:0", manipulation.real_time(4, 0)[1]);
+            Assert.Equal("2014/3/21\r\n1:1", manipulation.real_time(4, 365 * 86400 + 3661)[0]);
         }
 
         [Fact]
         public void Elapsed_time_and_period_names()
         {
-            Assert.Equal("day 1  hour 1 minute 1", memo.elapsed_time(90061, 1));
-            Assert.Equal("one hour", memo.period_determiner(3600, 1));
-            Assert.Equal("یک ساعت", memo.period_determiner(3600, 2));
-            Assert.Equal("unknown", memo.period_determiner(7, 1));
+            Assert.Equal("day 1  hour 1 minute 1", manipulation.elapsed_time(90061, 1));
+            Assert.Equal("one hour", manipulation.period_determiner(3600, 1));
+            Assert.Equal("یک ساعت", manipulation.period_determiner(3600, 2));
+            Assert.Equal("unknown", manipulation.period_determiner(7, 1));
         }
 
         [Fact]
@@ -97,7 +97,7 @@ namespace damanegar.Tests
             header[6] = 200;
             header[7] = 40;
 
-            string[] info = memo.chart_info(header, table);
+            string[] info = manipulation.chart_info(header, table);
 
             Assert.Equal("20", info[1]);
             Assert.Equal("10", info[3]);
@@ -108,7 +108,7 @@ namespace damanegar.Tests
             // A long log: more than 100000 readings.
             for (int i = 0; i < 100001; i++)
                 table.Rows.Add(1, 1, 20f);
-            Assert.Equal("20", memo.chart_info(header, table)[1]);
+            Assert.Equal("20", manipulation.chart_info(header, table)[1]);
         }
     }
 }
