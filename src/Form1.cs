@@ -215,8 +215,8 @@ namespace damanegar
                 int time_int = 0;
                 float temp_float = 0.0f;
                 int k1 = 0;
-                bool bool1 = false;
-                bool bool2 = false;
+                bool blank_cell = false;
+                bool dc_cell = false;
 
                 foreach (DataRow row in datatable.Rows)
                 {
@@ -235,7 +235,7 @@ namespace damanegar
                         {
                             datagridview_elements[2] = " ";
                         }
-                        bool1 = true;
+                        blank_cell = true;
                     }
                     else if (temp_float == 6427.8f)
                     {
@@ -247,7 +247,7 @@ namespace damanegar
                         {
                             datagridview_elements[2] = "D.C";
                         }
-                        bool2 = true;
+                        dc_cell = true;
                     }
                     else
                     {
@@ -272,18 +272,18 @@ namespace damanegar
                     }
 
                     dataGridView1.Rows.Add(datagridview_elements);
-                    if (bool2)
+                    if (dc_cell)
                     {
                         dataGridView1.Rows[k1 - 1].Cells[2].Style.BackColor = System.Drawing.Color.Red;
                         dataGridView1.Rows[k1 - 1].Cells[2].Style.ForeColor = System.Drawing.Color.White;
-                        bool2 = false;
+                        dc_cell = false;
 
                     }
 
-                    if (bool1)
+                    if (blank_cell)
                     {
                         dataGridView1.Rows[k1 - 1].Cells[2].Style.BackColor = System.Drawing.Color.DarkBlue;
-                        bool1 = false;
+                        blank_cell = false;
 
                     }
                 }
