@@ -425,24 +425,24 @@ namespace damanegar
                 cnt++;
             }
 
-            string[] tempb = new string[cnt];
-            double[] temptemp = new double[cnt];
+            string[] chart_times = new string[cnt];
+            double[] chart_temps = new double[cnt];
             for (int i = 0; i < cnt; i++)
             {
-                tempb[i] = timein[i];
+                chart_times[i] = timein[i];
             }
             for (int i = 0; i < cnt; i++)
             {
-                temptemp[i] = tempout[i];
+                chart_temps[i] = tempout[i];
             }
 
 
             // With a text axis, the X positions are the ordinal positions of the labels, and the
             // curve is added with null X values so that each Y lines up with its label.
-            zgc.GraphPane.XAxis.Scale.TextLabels = tempb;
+            zgc.GraphPane.XAxis.Scale.TextLabels = chart_times;
             zgc.GraphPane.XAxis.Type = AxisType.Text;
 
-            LineItem myCurve = zgc.GraphPane.AddCurve("", null, temptemp, System.Drawing.Color.Black);
+            LineItem myCurve = zgc.GraphPane.AddCurve("", null, chart_temps, System.Drawing.Color.Black);
             myCurve.Line.IsVisible = true;
             myCurve.Line.Width = 3;
             myCurve.Symbol.Border.IsVisible = false;
