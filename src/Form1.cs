@@ -195,7 +195,7 @@ namespace damanegar
                 // any of the three marker values. Only the tail is trimmed. Markers inside the run
                 // stay and are styled later in the table.
                 j -= 1;
-                while ((dest[j] == 6453.5)||(dest[j] == -100)||(dest[j] == 6427.8f))
+                while ((dest[j] == Constants.INVALID_DATA)||(dest[j] == Constants.BLANK_TEMP)||(dest[j] == Constants.DC_DATA))
                 {
                     j-=1;
                 }
@@ -225,7 +225,7 @@ namespace damanegar
                     // These marker values get a blank cell on dark blue, while 6427.8 gets "D.C"
                     // on red. The flags stay set until the row is added, because the cell style
                     // can only be applied once the grid row exists.
-                    if (temp_float == 6453.5 || temp_float == -100)
+                    if (temp_float == Constants.INVALID_DATA || temp_float == Constants.BLANK_TEMP)
                     {
                         if (RBC_language == Constants.ENGLISH)
                         {
@@ -237,7 +237,7 @@ namespace damanegar
                         }
                         blank_cell = true;
                     }
-                    else if (temp_float == 6427.8f)
+                    else if (temp_float == Constants.DC_DATA)
                     {
                         if (RBC_language == Constants.ENGLISH)
                         {
@@ -414,7 +414,7 @@ namespace damanegar
 
                 // Markers (-100 among them) and readings outside -100..100 are plotted as NaN,
                 // which ZedGraph leaves as a gap in the line instead of a spike.
-                if (num == 6453.5 || num <= -100 || num > 100)
+                if (num == Constants.INVALID_DATA || num <= -100 || num > 100)
                 {
                     tempout[cnt] = Double.NaN;
                 }

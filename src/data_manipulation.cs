@@ -228,7 +228,7 @@ namespace damanegar
                 // Readings equal to 6453.5 and readings outside the open range (-100, 100) are
                 // left out of the statistics. Float equality works here because the comparison
                 // uses the same float literal.
-                if (temp2 != 6453.5f && temp2 < 100 && temp2 > -100)
+                if (temp2 != Constants.INVALID_DATA && temp2 < 100 && temp2 > -100)
                 {
                     tempnum[count] = temp2;
                     count++;
@@ -537,25 +537,25 @@ namespace damanegar
         {
             // The time of day is taken from the remainder within a day. For example, 90061 gives
             // 3661 seconds, which is 01:01:01.
-            int sec = Time_Var % 86400;
+            int sec = Time_Var % Constants.DAY_SECONDS;
             int year, day, month;
-            int hour = sec / 3600; //Hours 
-            sec = sec % 3600;
-            int min = sec / 60; //Minutes 
-            int dsec = sec % 60; //Seconds
+            int hour = sec / Constants.HOUR_SECONDS; //Hours 
+            sec = sec % Constants.HOUR_SECONDS;
+            int min = sec / Constants.MINUTE_SECONDS; //Minutes 
+            int dsec = sec % Constants.MINUTE_SECONDS; //Seconds
             int i;
 
             // year 1392              
-            day = (Time_Var / 86400) + 1;
+            day = (Time_Var / Constants.DAY_SECONDS) + 1;
             // The loop runs at most 132 years. Past that, year stays 1392+132 and day is left
             // larger than one year.
             for (i = 0; i < 132; i++)
             {
-                if (day <= (365 + YearIsLeap(1392 + i)))
+                if (day <= (Constants.YEAR_DAYS + YearIsLeap(Constants.REFERENCE_YEAR + i)))
                     break;
-                day = day - (365 + YearIsLeap(1392 + i));
+                day = day - (Constants.YEAR_DAYS + YearIsLeap(Constants.REFERENCE_YEAR + i));
             }
-            year = 1392 + i;
+            year = Constants.REFERENCE_YEAR + i;
 
             // In the Solar calendar the first six months have 31 days (6*31 = 186) and the rest
             // have 30. Example: day 200 -> 14 -> month 7, day 14.

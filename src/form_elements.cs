@@ -45,13 +45,13 @@ namespace damanegar
 
             // Skips back over the trailing unwritten slots. If every slot is unwritten, k goes
             // below zero and the indexing throws.
-            for (; temp_float[k] == 6453.5; k--) ;
+            for (; temp_float[k] == Constants.INVALID_DATA; k--) ;
             // Each row holds the ID, the time (the same index), the temperature rounded to 2
             // places, and a flag. The flag is 1 for a real sample and 0 for a 6453.5 marker that
             // sits between real samples.
             for (ii = 0; ii <= k; ii++)
             {
-                if (temp_float[ii] != 6453.5)
+                if (temp_float[ii] != Constants.INVALID_DATA)
                 {
                     dt.Rows.Add(ii, ii, Math.Round(temp_float[ii], 2), 1);
                 }
